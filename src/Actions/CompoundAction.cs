@@ -1,0 +1,26 @@
+// Use for a class which serves as base template for Compound-ActionData
+
+namespace CompoundDatabaseClassLibrary.Actions
+{
+    public class CompoundAction : DBAction
+    {
+        CompoundData data;
+        override public Data Data { get { return (data); } }
+
+        public CompoundAction(CompoundDatabase db, ActionType action)
+            : base(InsertPrecedences.COMPOUND, action)
+        {
+            data = new CompoundData(db);
+        }
+
+        /// <summary>
+        /// Wraps the given data without copying it, so the action and the caller share one record
+        /// instance.
+        /// </summary>
+        public CompoundAction(CompoundData copyData, ActionType action)
+            : base(InsertPrecedences.COMPOUND, action)
+        {
+            data = copyData;
+        }
+    }
+}

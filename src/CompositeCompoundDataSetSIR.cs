@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Data;
+using System.Text;
+
+namespace CompoundDatabaseClassLibrary
+{
+    public class CompositeCompoundDataSetSIR : CompositeCompoundDataSet
+    {
+        /// <summary>
+        /// A null ion-detail list makes GetIonDetailsFilter throw when the SQL is built.
+        /// </summary>
+        public CompositeCompoundDataSetSIR() : this(null) { }
+        
+        public CompositeCompoundDataSetSIR(List<int> ionDetailIDs)
+            : base(ionDetailIDs, CompoundDatabase.TransMode.TM_SIR)
+        {            
+        }
+
+        public new CompositeBaseDataRow this[int ID]
+        {
+            get { return Dic[ID] as CompositeDataRowSIR; }
+        }
+
+        protected override string GetSql()
+        {
+            // Unlike MRM, SIR filters the base views directly with a WHERE clause and does not use
+            // helper views. An empty ID list gives an empty "WHERE ()".
+            string sqlStmt = "SELECT {0} FROM SIRIonDetailsView " +
+                "LEFT OUTER JOIN QuanIonView " +
+                "ON SIRIonDetailsView.AcquisitionDetailsID = QuanIonView.AcquisitionDetailsID " +
+                "AND SIRIonDetailsView.IonDetailsID = QuanIonView.IonDetailsID " +
+                "AND SIRIonDetailsView.ModeType = " + ((int)optionsMode).ToString() + " " +
+                "INNER JOIN Compound ON SIRIonDetailsView.CompoundID = Compound.CompoundID " +
+                "WHERE (" + GetIonDetailsFilter("SIRIonDetailsView") + ") " + CompositeDataRowSIR.GetOrderBy();
+
+            StringBuilder sqlBuilder = new StringBuilder();
+            sqlBuilder.AppendFormat(sqlStmt, CompositeDataRowSIR.GetSqlSelectColumns());
+            string sqlString = sqlBuilder.ToString();
+
+            return sqlString;
+        }
+
+        public override DataRow CreateItem()
+        {
+            return new CompositeDataRowSIR();
+        }
+    }
+}
