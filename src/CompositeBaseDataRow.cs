@@ -1,9 +1,7 @@
 using System.Windows;
 
-using SQLControlClassLibrary;
 using ResourceClassLibrary;
 using UtilityClassLibrary;
-using MassSpectrometerLibrary;
 
 namespace CompoundDatabaseClassLibrary
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Sql;
 
 namespace CompoundDatabaseClassLibrary
 {
@@ -29,7 +28,7 @@ namespace CompoundDatabaseClassLibrary
         public static CompoundColumnIDToSource COL_STRUCTURE = new CompoundColumnIDToSource(6, "Structure", "");
 
         #region QUERY_METHODS
-        public static List<CompoundColumnIDToSource> ColumnBindings { get { return columnBindings; } }
+        public static List<CompoundColumnIDToSource> ColumnBindings { get { return CompoundDataRow.CompoundColumnIDToSource.ColumnBindings; } }
 
         public static string GetSqlSelectColumns()
         {

@@ -4,14 +4,8 @@ using System.Linq;
 using SW = System.Windows;
 
 using UtilityClassLibrary;
-using ThermoRAWFileReaderLib;
-using MassSpecDataReader;
-using EUtilities;
 using ResourceClassLibrary;
 using CompoundDatabaseClassLibrary.Actions;
-using CompoundDatabaseClassLibrary.Reports;
-using CompoundDatabaseClassLibrary.ParameterSets;
-using GraphTableClassLibrary;
 
 
 namespace CompoundDatabaseClassLibrary

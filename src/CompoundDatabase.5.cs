@@ -2378,6 +2378,22 @@ namespace CompoundDatabaseClassLibrary
             mb.Data["Blob"] = blob;
         }
 
+        private void CreateASMSMethodBlobs(MethodAction[] methods)
+        {
+            foreach (MethodAction ma in methods)
+            {
+                CreateTestMethodBlobs(ma);
+            }
+        }
+
+        private void CreateASMSDummyMethodBlobs(MethodAction[] methods)
+        {
+            foreach (MethodAction ma in methods)
+            {
+                CreateTestMethodBlobs(ma);
+            }
+        }
+
         #endregion
     }
 

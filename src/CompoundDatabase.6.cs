@@ -7,6 +7,7 @@ namespace CompoundDatabaseClassLibrary
     using System;
     using System.Collections.Generic;
     using System.Text;
+    using IonModeData = MassSpectrometerClassLibrary.IonModeData;
 
     public partial class CompoundDatabase : IDisposable
     {

@@ -1,9 +1,6 @@
 using System;
 using Microsoft.Win32;
-using Utilities;
 using SQLControl;
-using MassSpectrometerLibrary;
-using ResourceHandler;
 using CompoundDatabaseClassLibrary.Actions;
 
 namespace CompoundDatabaseClassLibrary

@@ -25,6 +25,22 @@ namespace CompoundDatabaseClassLibrary
             TM_GCMRM = 18,
             TM_GCPSEUDO_MRM = 20,
             TM_GCPSEUDO_SIR = 24,
+            UNDEFINED = TM_NONE,
+            SIR = TM_SIR,
+            ION = TM_SIR,
+            MRM = TM_MRM,
+            PRODUCT = TM_MRM,
+            MRMS2 = TM_PSEUDO_MRM,
+            SIRS2 = TM_PSEUDO_SIR,
+            GC = TM_GC,
+            PRECURSOR = 32,
+            NEUTRAL_LOSS = 64,
+            NEUTRAL_GAIN = 128,
+            REAGENT_ION = 256,
+            KM = 512,
+            PIS = 1024,
+            ALLCOLUMNS = 2048,
+            REACTION = 4096 | REAGENT_ION,
         }
     }
 }

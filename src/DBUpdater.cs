@@ -417,7 +417,7 @@ namespace CompoundDatabaseClassLibrary
             // cleared, so every pending action stays queued and can be run again later.
             if (!(database.StartTransaction(updateTransaction)))
             {
-                Exception exp = database.LastError;
+                string exp = database.LastError;
                 return false;
             }
 
@@ -508,7 +508,7 @@ namespace CompoundDatabaseClassLibrary
 
             // The dependencies are walked depth-first, so the deepest pending dependency runs
             // before the records that need it.
-            ArrayList dependencies = action.Data.Dependencies;
+            List<Data> dependencies = action.Data.Dependencies;
             foreach (Data data in dependencies)
             {
                 //find action with corresponding data in collection

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sql;
 
 namespace CompoundDatabaseClassLibrary
 {
@@ -39,7 +38,7 @@ namespace CompoundDatabaseClassLibrary
         /// Exposes the shared list that every MethodColumnIDToSource adds itself to when it is
         /// constructed.
         /// </summary>
-        public static List<MethodColumnIDToSource> ColumnBindings { get { return columnBindings; } }
+        public static List<MethodColumnIDToSource> ColumnBindings { get { return MethodsDataRow.MethodColumnIDToSource.ColumnBindings; } }
 
         public static string GetSqlSelectColumns()
         {

@@ -45,5 +45,14 @@ namespace CompoundDatabaseClassLibrary.Actions
             // Only this constructor fills data.
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string ParentMass = "ParentMass";
+            public const string ProductMass = "ProductMass";
+            public const string CV = "CV";
+            public const string CE = "CE";
+            public const string Mass = "Mass";
+        }
     }
 }

@@ -21,5 +21,17 @@ public class ColumnAction : DBAction
         {
         data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string Name = "Name";
+            public const string ChemistryID = "ChemistryID";
+            public const string LengthID = "LengthID";
+            public const string DiameterID = "DiameterID";
+            public const string ParticleID = "ParticleID";
+            public const string GC = "GC";
+            public const string PartNo = "PartNo";
+            public const string Info = "Info";
+        }
     }
 }

@@ -21,5 +21,11 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string Name = "Name";
+            public const string GC = "GC";
+        }
     }
 }

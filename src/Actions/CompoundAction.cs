@@ -22,5 +22,15 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string Name = "Name";
+            public const string Formula = "Formula";
+            public const string Mass = "Mass";
+            public const string CAS = "CAS";
+            public const string Info = "Info";
+            public const string Structure = "Structure";
+        }
     }
 }

@@ -22,5 +22,11 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string AnalysisID = "AnalysisID";
+            public const string IonDetailsID = "IonDetailsID";
+        }
     }
 }

@@ -22,5 +22,11 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string CompoundID = "CompoundID";
+            public const string GroupID = "GroupID";
+        }
     }
 }

@@ -21,5 +21,14 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string CompoundID = "CompoundID";
+            public const string IonModeID = "IonModeID";
+            public const string Type = "Type";
+            public const string AcquisitionDetails1 = "AcquisitionDetails1";
+            public const string AcquisitionDetails2 = "AcquisitionDetails2";
+        }
     }
 }

@@ -21,5 +21,13 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string Main = "Main";
+            public const string Ratio = "Ratio";
+            public const string UseInResponse = "UseInResponse";
+            public const string AcquisitionDetailsID = "AcquisitionDetailsID";
+        }
     }
 }

@@ -21,5 +21,27 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             data = copyData;
         }
+
+        public static class DatabaseTableFields
+        {
+            public const string MethodID = "MethodID";
+            public const string IonDetailsID = "IonDetailsID";
+            public const string CompoundTypeID = "CompoundTypeID";
+            public const string UseRRT = "UseRRT";
+            public const string RT = "RT";
+            public const string RRT = "RRT";
+            public const string RRTRefID = "RRTRefID";
+            public const string IS1ID = "IS1ID";
+            public const string IS2ID = "IS2ID";
+            public const string IS3ID = "IS3ID";
+            public const string IS4ID = "IS4ID";
+            public const string IS5ID = "IS5ID";
+            public const string IS6ID = "IS6ID";
+            public const string CalRefID = "CalRefID";
+            public const string QuanIonDetails1ID = "QuanIonDetails1ID";
+            public const string QuanIonDetails2ID = "QuanIonDetails2ID";
+            public const string UsePPM = "UsePPM";
+            public const string MassWindow = "MassWindow";
+        }
     }
 }
