@@ -13,6 +13,15 @@ namespace CompoundDatabaseClassLibrary
 		/// </summary>
 		protected static List<T> columnBindings = new List<T>();
 
+		/// <summary>
+		/// The bindings are the static COL_* fields of the row class that nests T; run its class
+		/// constructor so that they are listed before the first use.
+		/// </summary>
+		static ColumnIDToSource()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(T).DeclaringType.TypeHandle);
+		}
+
 		public int ID;
 		public string SOURCE;
 		public object DEFAULT;
