@@ -470,7 +470,6 @@ namespace CompoundDatabaseClassLibrary
                 // InstrumentClass.AllowedIonModes.
                 ionModeTable.ReadEntireTable(db);
 
-                n = databaseVersion;
                 for (int i = 1; i < n + 1; i++)
                 {
                     // Even numbers go to the first method and its analyses, odd numbers to the
