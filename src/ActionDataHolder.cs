@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CompoundDatabaseClassLibrary.Actions;
+using UtilityClassLibrary;
 
 namespace CompoundDatabaseClassLibrary
 {
@@ -78,7 +79,15 @@ namespace CompoundDatabaseClassLibrary
 
         public void Show(string title,bool detailed)
         { 
-        
+            QPDebug.WriteLine(title);
+
+            if (detailed)
+            {
+                foreach (T data in actionDataList)
+                {
+                    QPDebug.WriteLine(data.ToString());
+                }
+            }
         }
 
         /// <summary>

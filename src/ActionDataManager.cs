@@ -359,6 +359,12 @@ namespace CompoundDatabaseClassLibrary
         }
 
         public virtual void Show(bool detailed)
-        { }
+        {
+            analysisTablesActionData.Show("Analysis Tables", detailed);
+            chromatographyTablesActionData.Show("Chromatography Tables", detailed);
+            quantitationTablesActionData.Show("Quantitation Tables", detailed);
+            aqcquisitionTablesActionData.Show("Acquisition Tables", detailed);
+            compoundTablesActionData.Show("Compound Tables", detailed);
+        }
     }
 }

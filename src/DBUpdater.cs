@@ -755,6 +755,9 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         public void Show(bool detailed)
         {
+            Show(inserts, "Inserts", detailed);
+            Show(updates, "Updates", detailed);
+            Show(deletes, "Deletes", detailed);
         }
 
         /// <summary>
@@ -762,6 +765,15 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         public void Show(ArrayList actionCollection, string title, bool detailed)
         {
+            UtilityClassLibrary.QPDebug.WriteLine(title);
+
+            if (detailed)
+            {
+                foreach (DBAction action in actionCollection)
+                {
+                    UtilityClassLibrary.QPDebug.WriteLine(action.GetType().Name + ": " + action.Data.ToString());
+                }
+            }
         }
         #endregion
 

@@ -287,6 +287,12 @@ namespace CompoundDatabaseClassLibrary
 
         public void ShowTable(String sTitle)
         {
+            QPDebug.WriteLine(sTitle);
+
+            foreach (DataRow data in Dic.Values)
+            {
+                QPDebug.WriteLine(data.ToString());
+            }
         }
         #endregion
     }
