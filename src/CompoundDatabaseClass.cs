@@ -477,8 +477,9 @@ namespace CompoundDatabaseClassLibrary
                     if ((i % 2) == 0)
                     {
                         CompoundAction c1 = CreateTestCompound(rand, i, "MRM_1");
-                        // Passing n / 2 as hit controls how often a compound lands in an analysis.
-                        // A smaller n makes hits rarer, and n of 3 or less gives none.
+                        // Passing n / 2 as hit controls how often a compound lands in an analysis:
+                        // about one chance in n / 2 while n / 2 is below 100 (one in two for n of
+                        // 4 or 5), about 1% for a larger n, and none for n of 3 or less.
                         CreateTestMRMAcquisitionDetails(rand, c1, method, analyses, (n / 2));
                     }
                     else
