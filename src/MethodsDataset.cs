@@ -43,9 +43,7 @@ namespace CompoundDatabaseClassLibrary
 
             if (methodID != -1)
             {
-                // When filtered by a single ID, Analysis is listed with no join condition, so each
-                // method row repeats once for every analysis.
-                sqlStmt = "SELECT {0} FROM Method, Analysis {1}";
+                sqlStmt = "SELECT {0} FROM Method {1}";
                 sqlBuilder = new StringBuilder();
                 sqlBuilder.AppendFormat(sqlStmt, MethodsDataRow.GetSqlSelectColumns(), GetFilter());
                 sqlStmt = sqlBuilder.ToString();
