@@ -95,11 +95,11 @@ namespace CompoundDatabaseClassLibrary
             // used only when no ID is given.
             if (iAnalysisID != -1)
             {
-                strFilter += "WHERE AnalysisID = " + iAnalysisID.ToString() + " ";
+                strFilter += "WHERE Analysis.AnalysisID = " + iAnalysisID.ToString() + " ";
             }
             else if (iAnalysisIDs.Count > 0)
             {
-                strFilter += "WHERE " + GetIDFilter("AnalysisID", iAnalysisIDs);
+                strFilter += "WHERE " + GetIDFilter("Analysis.AnalysisID", iAnalysisIDs);
             }
             else if (optionsMode != CompoundDatabase.TransMode.TM_NONE )
             {
