@@ -26,14 +26,15 @@ namespace CompoundDatabaseClassLibrary
 		{
 			// The OR join matches any of the five acquisition slots. An ion detail that points to
 			// several MRM acquisitions therefore yields one joined row for each of them.
-			const string sql = "SELECT {0} "
+			string sql = "SELECT {0} "
 								+ "FROM IonDetails "
 								+ "INNER JOIN MrmAcquisitionDetails ON "
-								+ "IonDetails.AcquisitionDetails1 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
+								+ "(IonDetails.AcquisitionDetails1 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
 								+ "IonDetails.AcquisitionDetails2 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
 								+ "IonDetails.AcquisitionDetails3 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
 								+ "IonDetails.AcquisitionDetails4 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails5 = MrmAcquisitionDetails.AcquisitionDetailsID "
+								+ "IonDetails.AcquisitionDetails5 = MrmAcquisitionDetails.AcquisitionDetailsID) "
+								+ "AND IonDetails.Type IN (" + (int)CompoundDatabase.TransMode.TM_MRM + "," + (int)CompoundDatabase.TransMode.TM_PSEUDO_MRM + ") "
 								+ "INNER JOIN Compound ON IonDetails.CompoundID = Compound.CompoundID "
 								+ "INNER JOIN QuantitationDetails ON IonDetails.IonDetailsID = QuantitationDetails.IonDetailsID "
 								+ "{1} {2}";
@@ -100,14 +101,15 @@ namespace CompoundDatabaseClassLibrary
 		{
 			// Each SIR acquisition slot that matches produces its own row, and an ion detail with
 			// no quantitation row is left out.
-			const string sql = "SELECT {0} "
+			string sql = "SELECT {0} "
 								+ "FROM IonDetails "
 								+ "INNER JOIN SirAcquisitionDetails ON "
-								+ "IonDetails.AcquisitionDetails1 = SirAcquisitionDetails.AcquisitionDetailsID OR "
+								+ "(IonDetails.AcquisitionDetails1 = SirAcquisitionDetails.AcquisitionDetailsID OR "
 								+ "IonDetails.AcquisitionDetails2 = SirAcquisitionDetails.AcquisitionDetailsID OR "
 								+ "IonDetails.AcquisitionDetails3 = SirAcquisitionDetails.AcquisitionDetailsID OR "
 								+ "IonDetails.AcquisitionDetails4 = SirAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails5 = SirAcquisitionDetails.AcquisitionDetailsID "
+								+ "IonDetails.AcquisitionDetails5 = SirAcquisitionDetails.AcquisitionDetailsID) "
+								+ "AND IonDetails.Type IN (" + (int)CompoundDatabase.TransMode.TM_SIR + "," + (int)CompoundDatabase.TransMode.TM_PSEUDO_SIR + ") "
 								+ "INNER JOIN Compound ON IonDetails.CompoundID = Compound.CompoundID "
 								+ "INNER JOIN QuantitationDetails ON IonDetails.IonDetailsID = QuantitationDetails.IonDetailsID "
 								+ "{1} {2}";
