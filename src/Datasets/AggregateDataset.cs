@@ -514,23 +514,14 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
         /// <summary>
         /// Only one filter pass runs at a time: setting changed stops the running loop at its next
-        /// row before the thread is aborted and a new one started.
+        /// row, and that thread is waited for before a new one is started.
         /// </summary>
         public void ApplyFilters(List<FilterArgs> filters)
         {
             if (filterThread != null)
             {
-                try
-                {
-                    changed = true;
-                    filterThread.Abort();
-                }
-                catch (System.Security.SecurityException)
-                {
-                }
-                catch (System.Threading.ThreadStateException)
-                {
-                }
+                changed = true;
+                filterThread.Join();
             }
 
             filterThread = new Thread(DoWork);
@@ -545,23 +536,15 @@ namespace CompoundDatabaseClassLibrary.Datasets
         }
 
         /// <summary>
-        /// Runs on the filter thread. Catching the abort and resetting it lets the thread end
-        /// quietly instead of raising the abort again.
+        /// Runs on the filter thread.
         /// </summary>
         private void DoWork(object filters)
         {
             Thread.CurrentThread.CurrentCulture = AggregateDataset.appCultureInfo;
 
-            try
-            {
-                List<FilterArgs> workFilters = filters as List<FilterArgs>;
+            List<FilterArgs> workFilters = filters as List<FilterArgs>;
 
-                RunFilter(workFilters);
-            }
-            catch (ThreadAbortException)
-            {
-                Thread.ResetAbort();
-            }
+            RunFilter(workFilters);
         }
         private bool changed = false;
         /// <summary>
