@@ -67,7 +67,7 @@ namespace CompoundDatabaseClassLibrary
 			bool all = (optionsMode & CompoundDatabase.TransMode.ALLCOLUMNS) > 0;
 
 
-			ColumnDataset cols = new ColumnDataset(all);
+			ColumnDataset cols = all ? new ColumnDataset() : new ColumnDataset(CompoundDatabase.IsGC(optionsMode));
 			cols.FillFromDB(sourceDB);
 
 			DumpDataSet(stream, "Column", cols);
@@ -114,14 +114,104 @@ namespace CompoundDatabaseClassLibrary
 
 		private void ExportIonInformation(StreamWriter stream)
 		{
+			ExportIonDetailsTableInformation(stream);
+			ExportIonModeTableInformation(stream);
+			ExportMRMAcquisitionDetailsTableInformation(stream);
+			ExportSIRAcquisitionDetailsTableInformation(stream);
+			ExportSpectrumTableInformation(stream);
+		}
+
+		private void ExportIonDetailsTableInformation(StreamWriter stream)
+		{
+			IonDetailsDataSet cds = new IonDetailsDataSet();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Ion Details", cds);
+		}
+
+		private void ExportIonModeTableInformation(StreamWriter stream)
+		{
+			IonModeDataset cds = new IonModeDataset();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Ion Modes", cds);
+		}
+
+		private void ExportMRMAcquisitionDetailsTableInformation(StreamWriter stream)
+		{
+			MRMAcquisitionDetailsDataSet cds = new MRMAcquisitionDetailsDataSet();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "MRM Acquisition Details", cds);
+		}
+
+		private void ExportSIRAcquisitionDetailsTableInformation(StreamWriter stream)
+		{
+			SIRAcquisitionDetailsDataSet cds = new SIRAcquisitionDetailsDataSet();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "SIR Acquisition Details", cds);
+		}
+
+		private void ExportSpectrumTableInformation(StreamWriter stream)
+		{
+			SpectrumDataset cds = new SpectrumDataset();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Spectra", cds);
 		}
 
 		private void ExportQuantitationInformation(StreamWriter stream)
 		{
+			ExportQuantitationDetailsTableInformation(stream);
+			ExportQuanIonDetailsTableInformation(stream);
+			ExportCompoundTypeTableInformation(stream);
+		}
+
+		private void ExportQuantitationDetailsTableInformation(StreamWriter stream)
+		{
+			QuantitationDetailsDataSet cds = new QuantitationDetailsDataSet();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Quantitation Details", cds);
+		}
+
+		private void ExportQuanIonDetailsTableInformation(StreamWriter stream)
+		{
+			QuanIonDetailsDataset cds = new QuanIonDetailsDataset();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Quan Ion Details", cds);
+		}
+
+		private void ExportCompoundTypeTableInformation(StreamWriter stream)
+		{
+			CompoundTypeDataSet cds = new CompoundTypeDataSet();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Compound Types", cds);
 		}
 
 		private void ExportAnalysisInformation(StreamWriter stream)
 		{
+			ExportAnalysisTableInformation(stream);
+			ExportCompoundsInAnalysisTableInformation(stream);
+		}
+
+		private void ExportAnalysisTableInformation(StreamWriter stream)
+		{
+			AnalysesDataset cds = new AnalysesDataset();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Analyses", cds);
+		}
+
+		private void ExportCompoundsInAnalysisTableInformation(StreamWriter stream)
+		{
+			CompoundsInAnalysesDataSet cds = new CompoundsInAnalysesDataSet();
+			cds.FillFromDB(sourceDB);
+
+			DumpDataSet(stream, "Compounds In Analyses", cds);
 		}
 
 		/// <summary>
