@@ -40,10 +40,8 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
             AddDataset<AnalysesDataRow.AnalysesIDToSource>("Analyses", analysis, true);
             AddDataset<MethodsDataRow.MethodColumnIDToSource>("Methods", methods, false);
-            // These datasets are registered with the method column bindings, so filter field names
-            // for them resolve through the method columns.
-            AddDataset<MethodsDataRow.MethodColumnIDToSource>("IonDetails", ionDetailsDS, false);
-            AddDataset<MethodsDataRow.MethodColumnIDToSource>("CompoundsInAnalyses", compoundsInAnalysis, false);
+            AddDataset<IonDetailsDataRow.IonDetailsIDToSource>("IonDetails", ionDetailsDS, false);
+            AddDataset<CompoundsInAnalysesDataRow.CompoundsInAnalysesColumnIDToSource>("CompoundsInAnalyses", compoundsInAnalysis, false);
         }
 
         public override AggregateDataRow CreateAggregateItem(DataRow masterRow)

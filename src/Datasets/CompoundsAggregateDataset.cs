@@ -56,8 +56,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
             // exact name.
             AddDataset<CompoundsInAnalysesDataRow.CompoundsInAnalysesColumnIDToSource>("CompoundsInAnalyis", compoundsInAnalyses, false);
             AddDataset<GroupDataRow.GroupColumnIDToSource>("Groups", groups, false);
-            // Uses the group column bindings, so its fields resolve through group columns.
-            AddDataset<GroupDataRow.GroupColumnIDToSource>("IonMode", ionModes, false);
+            AddDataset<IonModeDataRow.IonModeIDToSource>("IonMode", ionModes, false);
         }
 
         public override AggregateDataRow CreateAggregateItem(DataRow masterRow)

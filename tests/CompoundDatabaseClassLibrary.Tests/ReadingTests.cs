@@ -203,6 +203,9 @@ namespace CompoundDatabaseClassLibrary.Tests
             AnalysisAggregateDataRow analysis = analyses.Cast<AnalysisAggregateDataRow>().Single(r => r.AnalysisID == 3);
             Assert.Equal(new object[] { "Waters Pesticides Analysis - SIR", Column(methodOf + "3")[0] }, new object[] { analysis.AnalysisName, analysis.MethodName });
             Assert.Equal(Ids("SELECT DISTINCT CompoundID FROM CompoundsInAnalysis JOIN IonDetails USING (IonDetailsID) WHERE AnalysisID = 3"), Sorted(analysis.CompoundIDs));
+            Assert.Equal(Count("SELECT COUNT(*) FROM CompoundsInAnalysis WHERE IonDetailsID = 5"), analyses.Find("CompoundsInAnalyses", "IonDetailsID", 5).Count);
+            Assert.Equal(5, ((IonDetailsDataRow)analyses.Find("IonDetails", "IonDetailsID", 5).Single()).IonDetailsID);
+            Assert.Equal("ES_NEG", ((IonModeDataRow)ions.Find("IonMode", "IonModeID", 2).Single()).Name);
 
             var methods = new MethodAggregateDataset(db, new MethodsDataset(), new MethodBlobsDataset(), new CompositeColumnDataset());
             methods.Fill();
