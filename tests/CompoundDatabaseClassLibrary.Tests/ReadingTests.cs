@@ -35,6 +35,7 @@ namespace CompoundDatabaseClassLibrary.Tests
         }
     }
 
+    [Collection("Standard error")]
     public class ReadingTests : IClassFixture<SeededDatabase>
     {
         private readonly TempDatabase t;
