@@ -35,7 +35,6 @@ namespace CompoundDatabaseClassLibrary.Tests
         }
     }
 
-    [Collection("Standard error")]
     public class ReadingTests : IClassFixture<SeededDatabase>
     {
         private readonly TempDatabase t;

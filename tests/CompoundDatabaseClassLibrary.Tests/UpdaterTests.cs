@@ -8,10 +8,9 @@ using Xunit;
 namespace CompoundDatabaseClassLibrary.Tests
 {
     /// <summary>
-    /// Changes written through DBUpdater and the Actions classes. In the one collection of the
-    /// tests that read standard error (debug output, logged exceptions), so they never run at once.
+    /// Changes written through DBUpdater and the Actions classes. One class, so that the tests
+    /// that read standard error (debug output, logged exceptions) never run at the same time.
     /// </summary>
-    [Collection("Standard error")]
     public class UpdaterTests
     {
         private static string Row(TempDatabase t, string sql)
