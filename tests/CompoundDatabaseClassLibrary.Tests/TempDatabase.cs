@@ -3,6 +3,9 @@ using System.IO;
 using CompoundDatabaseClassLibrary;
 using Xunit;
 
+// Some tests read standard error, which every test shares: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CompoundDatabaseClassLibrary.Tests
 {
     /// <summary>

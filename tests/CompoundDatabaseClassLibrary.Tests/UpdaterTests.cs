@@ -8,8 +8,7 @@ using Xunit;
 namespace CompoundDatabaseClassLibrary.Tests
 {
     /// <summary>
-    /// Changes written through DBUpdater and the Actions classes. One class, so that the tests
-    /// that read standard error (debug output, logged exceptions) never run at the same time.
+    /// Changes written through DBUpdater and the Actions classes.
     /// </summary>
     public class UpdaterTests
     {
