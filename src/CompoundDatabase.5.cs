@@ -2388,10 +2388,7 @@ namespace CompoundDatabaseClassLibrary
 
         private void CreateASMSDummyMethodBlobs(MethodAction[] methods)
         {
-            foreach (MethodAction ma in methods)
-            {
-                CreateTestMethodBlobs(ma);
-            }
+            CreateASMSMethodBlobs(methods);
         }
 
         #endregion
