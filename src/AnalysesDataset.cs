@@ -91,8 +91,7 @@ namespace CompoundDatabaseClassLibrary
         {
             string strFilter = "";
 
-            // The ID, the list and the mode are exclusive in that order, so the mode filter is
-            // used only when no ID is given.
+            // The ID and the list are exclusive in that order; a mode narrows either of them.
             if (iAnalysisID != -1)
             {
                 strFilter += "WHERE Analysis.AnalysisID = " + iAnalysisID.ToString() + " ";
@@ -101,9 +100,9 @@ namespace CompoundDatabaseClassLibrary
             {
                 strFilter += "WHERE " + GetIDFilter("Analysis.AnalysisID", iAnalysisIDs);
             }
-            else if (optionsMode != CompoundDatabase.TransMode.TM_NONE )
+            if (optionsMode != CompoundDatabase.TransMode.TM_NONE )
             {
-                strFilter += "WHERE     (IonDetails.Type = " + (int)optionsMode + ")";
+                strFilter += (strFilter.Length > 0 ? "AND " : "WHERE ") + "(IonDetails.Type = " + (int)optionsMode + ")";
             }
 
             return strFilter;

@@ -39,8 +39,8 @@ namespace CompoundDatabaseClassLibrary
 		}
 		public static string GetOrderBy()
 		{
-			// Orders by the ID column wrapped in UPPER rather than by name.
-			return "ORDER BY UPPER(" + COL_COLUMN_ID.SOURCE + ")";
+			// Orders by name, ignoring case through UPPER.
+			return "ORDER BY UPPER(" + COL_NAME.SOURCE + ")";
 		}
 
 

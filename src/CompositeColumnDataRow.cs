@@ -121,8 +121,8 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         protected override void CreateEntries() { CreateEntries<CompositeColumnColumnIDToSource>(); }
         /// <summary>
-        /// Sorting is by the ColumnsID source wrapped in UPPER, not by the name field.
+        /// Sorting is by the name field, ignoring case through UPPER.
         /// </summary>
-        public static string GetOrderBy() { return "ORDER BY UPPER(" + CompositeColumnDataRow.COL_COLUMN_ID.SOURCE + ")"; }
+        public static string GetOrderBy() { return "ORDER BY UPPER(" + CompositeColumnDataRow.COL_NAME.SOURCE + ")"; }
     }
 }

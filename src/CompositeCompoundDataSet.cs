@@ -26,8 +26,8 @@ namespace CompoundDatabaseClassLibrary
         }
 
         /// <summary>
-        /// An empty ID list returns an empty string. Callers put the result inside "WHERE ( )",
-        /// which needs at least one ID to be valid SQL.
+        /// An empty ID list returns "1 ", which is always true. Callers put the result inside
+        /// "WHERE ( )", so an empty list keeps every row.
         /// </summary>
         protected string GetIonDetailsFilter(String sTableName)
         {
@@ -46,6 +46,10 @@ namespace CompoundDatabaseClassLibrary
                     }
                 }
                 filter.Append(") ");
+            }
+            else
+            {
+                filter.Append("1 ");
             }
             return filter.ToString();
         }

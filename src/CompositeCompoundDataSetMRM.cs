@@ -9,11 +9,10 @@ namespace CompoundDatabaseClassLibrary
     public class CompositeCompoundDataSetMRM : CompositeCompoundDataSet
     {
         /// <summary>
-        /// Passes a null ID list to the base, so GetIonDetailsFilter would throw when it reads
-        /// Count.
+        /// Passes an empty ID list to the base, so every MRM ion is read.
         /// </summary>
         public CompositeCompoundDataSetMRM()
-            : this(null)
+            : this(new List<int>())
         {
         }
 
@@ -72,8 +71,9 @@ namespace CompoundDatabaseClassLibrary
             if (methodID > 0)
             {
                 // Added after the Compound join condition, so it narrows that join. Quantitation
-                // rows with MethodID 0 count for every method.
-                sqlStmt += "AND (QuanIonView.MethodID = " + methodID.ToString() + " OR QuanIonView.MethodID = 0) ";
+                // rows with MethodID 0 count for every method, and ions with no quantitation row
+                // (a null MethodID from the outer join) are kept.
+                sqlStmt += "AND (QuanIonView.MethodID = " + methodID.ToString() + " OR QuanIonView.MethodID = 0 OR QuanIonView.MethodID IS NULL) ";
             }
             sqlStmt += CompositeDataRowMRM.GetOrderBy();
             StringBuilder sqlBuilder = new StringBuilder();

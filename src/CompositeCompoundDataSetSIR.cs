@@ -8,9 +8,9 @@ namespace CompoundDatabaseClassLibrary
     public class CompositeCompoundDataSetSIR : CompositeCompoundDataSet
     {
         /// <summary>
-        /// A null ion-detail list makes GetIonDetailsFilter throw when the SQL is built.
+        /// An empty ion-detail list reads every SIR ion.
         /// </summary>
-        public CompositeCompoundDataSetSIR() : this(null) { }
+        public CompositeCompoundDataSetSIR() : this(new List<int>()) { }
         
         public CompositeCompoundDataSetSIR(List<int> ionDetailIDs)
             : base(ionDetailIDs, CompoundDatabase.TransMode.TM_SIR)
@@ -25,7 +25,7 @@ namespace CompoundDatabaseClassLibrary
         protected override string GetSql()
         {
             // Unlike MRM, SIR filters the base views directly with a WHERE clause and does not use
-            // helper views. An empty ID list gives an empty "WHERE ()".
+            // helper views. An empty ID list gives "WHERE (1 )", which keeps every row.
             string sqlStmt = "SELECT {0} FROM SIRIonDetailsView " +
                 "LEFT OUTER JOIN QuanIonView " +
                 "ON SIRIonDetailsView.AcquisitionDetailsID = QuanIonView.AcquisitionDetailsID " +

@@ -87,8 +87,9 @@ namespace CompoundDatabaseClassLibrary
             }
 
             // Cuts the last two characters, the trailing ", ". With sources "A" and "B" the string
-            // "A, B, " becomes "A, B".
-            columns = columns.Remove(columns.Length - 2);
+            // "A, B, " becomes "A, B". With no sources the "*" below is used.
+            if (columns.Length >= 2)
+                columns = columns.Remove(columns.Length - 2);
 
             return columns.Length > 0 ? columns : "*";
         }
@@ -313,12 +314,12 @@ namespace CompoundDatabaseClassLibrary
 
         public override int Reference() {
             int dbCompoundQuantID = this.QuantitationDetails_ID;
-            string referencePrototype = dbCompoundQuantID.ToString() + this.QuanIonDetails_ID.ToString() + this.AcquisitionDetails_ID.ToString();
+            string referencePrototype = dbCompoundQuantID.ToString() + "," + this.QuanIonDetails_ID.ToString() + "," + this.AcquisitionDetails_ID.ToString();
 
             // String.GetHashCode is not guaranteed stable across processes or .NET versions, so
             // this key is only meaningful within one running process. The three IDs are
-            // concatenated with no separator: for QuantitationDetails_ID 12, QuanIonDetails_ID 3
-            // and AcquisitionDetails_ID 45 the string is "12345". Hash collisions can also give
+            // joined with commas: for QuantitationDetails_ID 12, QuanIonDetails_ID 3 and
+            // AcquisitionDetails_ID 45 the string is "12,3,45". Hash collisions can still give
             // two rows the same key.
             return referencePrototype.GetHashCode();
         }

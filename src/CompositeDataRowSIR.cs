@@ -93,9 +93,9 @@ namespace CompoundDatabaseClassLibrary
                 fullList += column.SOURCE + ", ";
             }
 
-            // With no bindings the list is empty and Remove with a count of -2 throws before the
-            // "*" fallback below is reached, so the fallback only helps if this line changes.
-            fullList = fullList.Remove(fullList.Length-2);      // clear out the last 2 characters with is the ", " in the last iteration
+            // With no bindings the list is empty and the "*" fallback below is used.
+            if (fullList.Length >= 2)
+                fullList = fullList.Remove(fullList.Length-2);      // clear out the last 2 characters with is the ", " in the last iteration
 
             if (fullList.Length > 0) return fullList;
 
@@ -123,14 +123,14 @@ namespace CompoundDatabaseClassLibrary
         }
 
         /// <summary>
-        /// Identity is the text of three ids joined end to end and then hashed. Joining with no
-        /// separator means 1,23,4 and 12,3,4 give the same text "1234", and string hashes can also
-        /// collide, so this is not a unique key.
+        /// Identity is the text of three ids joined with commas and then hashed, so 1,23,4 and
+        /// 12,3,4 give different text; string hashes can still collide, so this is not a unique
+        /// key.
         /// </summary>
         public override int Reference()
         {
             //combine QuantitationDetails_ID with QuanIonDetails_ID and AcquisitionDetails_ID
-            return (QuantitationDetails_ID.ToString() + QuanIonDetails_ID.ToString() + AcquisitionDetails_ID.ToString()).GetHashCode();
+            return (QuantitationDetails_ID.ToString() + "," + QuanIonDetails_ID.ToString() + "," + AcquisitionDetails_ID.ToString()).GetHashCode();
         }
         #endregion
 

@@ -35,11 +35,11 @@ namespace CompoundDatabaseClassLibrary
 		}
 
 		/// <summary>
-		/// Sorts on the id column wrapped in UPPER, not on the name.
+		/// Sorts on the name, ignoring case through UPPER.
 		/// </summary>
 		public static string GetOrderBy()
 		{
-			return "ORDER BY UPPER(" + COL_COMPOUNDTYPE_ID.SOURCE + ")";
+			return "ORDER BY UPPER(" + COL_NAME.SOURCE + ")";
 		}
 		#endregion
 

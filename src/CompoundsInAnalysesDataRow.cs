@@ -42,12 +42,11 @@ namespace CompoundDatabaseClassLibrary
 		}
 
 		/// <summary>
-		/// Wraps an integer id in UPPER, so the sort order depends on how the database converts the
-		/// number to text.
+		/// Sorts by the analysis id as a number.
 		/// </summary>
 		public static string GetOrderBy()
 		{
-			return "ORDER BY UPPER(" + COL_ANALYSIS_ID.SOURCE + ")";
+			return "ORDER BY " + COL_ANALYSIS_ID.SOURCE;
 		}
 		#endregion
 

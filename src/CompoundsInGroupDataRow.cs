@@ -36,11 +36,11 @@ namespace CompoundDatabaseClassLibrary
 		}
 
 		/// <summary>
-		/// Sorts by compound id through UPPER, which works on the id as text.
+		/// Sorts by compound id as a number.
 		/// </summary>
 		public static string GetOrderBy()
 		{
-			return "ORDER BY UPPER(" + COL_COMPOUND_ID.SOURCE + ")";
+			return "ORDER BY " + COL_COMPOUND_ID.SOURCE;
 		}
 		#endregion
 

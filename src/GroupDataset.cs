@@ -56,9 +56,7 @@ namespace CompoundDatabaseClassLibrary
 
             if (iGroupID != -1)
             {
-                // The semicolon ends the statement before the ORDER BY that follows, which leaves
-                // that text trailing after the statement; the list branch has no semicolon.
-                strFilter += "WHERE GroupsID = " + iGroupID.ToString() + ";";
+                strFilter += "WHERE GroupsID = " + iGroupID.ToString() + " ";
             }
             else if (iGroupIDs.Count > 0)
             {

@@ -47,12 +47,11 @@ namespace CompoundDatabaseClassLibrary
 		}
 
 		/// <summary>
-		/// The integer id is wrapped in UPPER, so the sort may follow its text form rather than its
-		/// numeric value.
+		/// Sorts by the integer id as a number.
 		/// </summary>
 		public static string GetOrderBy()
 		{
-			return "ORDER BY UPPER(" + COL_ID.SOURCE + ")";
+			return "ORDER BY " + COL_ID.SOURCE;
 		}
 		#endregion
 

@@ -53,11 +53,11 @@ namespace CompoundDatabaseClassLibrary
 		}
 
 		/// <summary>
-		/// Sorts on the id column through UPPER rather than on the name.
+		/// Sorts on the id column as a number rather than on the name.
 		/// </summary>
 		public static string GetOrderBy()
 		{
-			return "ORDER BY UPPER(" + COL_IONMODE_ID.SOURCE + ")";
+			return "ORDER BY " + COL_IONMODE_ID.SOURCE;
 		}
 		#endregion
 

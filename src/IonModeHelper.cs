@@ -170,10 +170,9 @@ namespace CompoundDatabaseClassLibrary
 					{
 						if ((idMatch > 0) && (id != idMatch))
 						{
-							// A null row is passed straight into the compatibility test, which
-							// reads its members.
+							// An ID absent from the dataset has no row and is skipped.
 							IonModeDataRow imdr = GetIonModeDataRow(idMatch);
-							if (!AreIonModesCompatible(id, imdr) )
+							if ((imdr != null) && !AreIonModesCompatible(id, imdr) )
 							{
 								okay = false;
 								message = ResourceClassLibrary.ResourceMgr.GetString("IncompatibleIonMode");
@@ -192,7 +191,9 @@ namespace CompoundDatabaseClassLibrary
 						foreach (int idMatch in existingIonModeIds)
 						{
 							IonModeDataRow imdr = GetIonModeDataRow(idMatch);
-							if (idMatch != id)
+							// An unset ID (0) or one absent from the dataset has no row and is
+							// skipped.
+							if ((imdr != null) && (idMatch != id))
 							{
 								// An existing mode that has no first mix partner is treated as
 								// incompatible with any other mode.

@@ -16,12 +16,11 @@ namespace CompoundDatabaseClassLibrary
         }
 
         /// <summary>
-        /// Sorting wraps the ID column in UPPER even though the column holds an int, so the
-        /// database has to accept UPPER on a numeric column.
+        /// Sorts by the ID as a number.
         /// </summary>
         public static String GetOrderBy()
         {
-            return "ORDER BY UPPER(" + COL_ACQUISITIONDETAILS_ID.SOURCE + ")";
+            return "ORDER BY " + COL_ACQUISITIONDETAILS_ID.SOURCE;
         }
 
         public override int AcquisitionDetails_ID

@@ -40,11 +40,11 @@ namespace CompoundDatabaseClassLibrary
 		}
 
 		/// <summary>
-		/// Sorts on the id column wrapped in UPPER.
+		/// Sorts on the id column as a number.
 		/// </summary>
 		public static string GetOrderBy()
 		{
-			return "ORDER BY UPPER(" + COL_ID.SOURCE + ")";
+			return "ORDER BY " + COL_ID.SOURCE;
 		}
 		#endregion
 

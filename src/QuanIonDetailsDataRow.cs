@@ -19,8 +19,8 @@ namespace CompoundDatabaseClassLibrary
 
         public static new String GetOrderBy()
         {
-            // As in the other rows, UPPER is applied to the integer ID column.
-            return "ORDER BY UPPER(" + COL_QUANION_DETAILS_ID.SOURCE + ")";
+            // As in the other rows, the integer ID column sorts as a number.
+            return "ORDER BY " + COL_QUANION_DETAILS_ID.SOURCE;
         }
 
         public int QuanIonDetailsID

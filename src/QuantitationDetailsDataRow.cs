@@ -19,8 +19,8 @@ namespace CompoundDatabaseClassLibrary
 
         public static new String GetOrderBy()
         {
-            // UPPER is applied to the integer ID column here as well.
-            return "ORDER BY UPPER(" + COL_QUANTITATIONDETAILS_ID.SOURCE + ")";
+            // Sorts by the integer ID as a number.
+            return "ORDER BY " + COL_QUANTITATIONDETAILS_ID.SOURCE;
         }
 
         public int QuantitationDetails_ID

@@ -36,9 +36,8 @@ namespace CompoundDatabaseClassLibrary
 
         public static string GetOrderBy()
         {
-            // The order key is the ID column's source wrapped in UPPER, so the sort is by the
-            // upper-cased value.
-            return "ORDER BY UPPER(" + COL_ACQUISITIONDETAILS_ID.SOURCE + ")";
+            // The order key is the ID column's source, sorted as a number.
+            return "ORDER BY " + COL_ACQUISITIONDETAILS_ID.SOURCE;
         }
         //================================================================
         //  Instance members

@@ -271,9 +271,15 @@ namespace CompoundDatabaseClassLibrary.Datasets
                     DataSet.RowAddedHandler func = new DataSet.RowAddedHandler(MasterDS_OnRowAdded);
                     di.ds.OnRowAdded += func;
 
-                    di.ds.FillFromDB(DB);
-
-                    di.ds.OnRowAdded -= func;
+                    try
+                    {
+                        di.ds.FillFromDB(DB);
+                    }
+                    finally
+                    {
+                        di.ds.OnRowAdded -= func;
+                        NotificationsDisabled = false;
+                    }
 
                     break;
                 }
@@ -480,11 +486,9 @@ namespace CompoundDatabaseClassLibrary.Datasets
         /// </summary>
         public override event NotifyCollectionChangedEventHandler CollectionChanged
         {
-            // Adding a handler drops all earlier ones, so only the most recently added subscriber
-            // is notified of collection changes.
+            // Every added handler is notified of collection changes.
             add
             {
-                collectionChanged.Clear();
                 collectionChanged.Add(value);
             }
             remove

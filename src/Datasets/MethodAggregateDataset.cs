@@ -56,8 +56,8 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
                 bool found = false;
                 // Each pass removes at most one line break and then starts scanning again from the
-                // start. The loop ends only after a full scan reaches the last character without
-                // finding one.
+                // start. The loop ends after a full scan reaches the last character without
+                // finding one, or when nothing is left.
                 do
                 {
                     for (int i = 0; i < value.Length; i++)
@@ -71,7 +71,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
                             found = true;
                     }
                 }
-                while (!found);
+                while (!found && value.Length > 0);
                 return value;
             }
         }

@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using CompoundDatabaseClassLibrary.Datasets;
 using MassSpectrometerClassLibrary;
 using UtilityClassLibrary;
@@ -120,6 +121,7 @@ namespace CompoundDatabaseClassLibrary.Tests
             Assert.Equal(new[] { 2 }, Filled(new MethodsDataset(2)).Dic.Keys);
             Assert.Equal(new[] { 1, 3 }, Sorted(Filled(new GroupDataset(new List<int> { 1, 3 })).Dic.Keys));
             Assert.Equal(Ids("SELECT ColumnsID FROM Columns WHERE GC = 1"), Sorted(Filled(new ColumnDataset(true)).Dic.Keys));
+            Assert.Equal(Column("SELECT Name FROM Columns ORDER BY UPPER(Name)"), Filled(new ColumnDataset()).Dic.Values.Select(r => ((ColumnDataRow)r).Name));
             Assert.Equal(Ids("SELECT IonDetailsID FROM IonDetails WHERE Type = 2 AND CompoundID = " + cid),
                 Sorted(Filled(new IonDetailsDataSet(TM.MRM) { CompoundID = cid }).Dic.Keys));
 
@@ -142,6 +144,7 @@ namespace CompoundDatabaseClassLibrary.Tests
             string analysesOf = "SELECT DISTINCT AnalysisID FROM CompoundsInAnalysis JOIN IonDetails USING (IonDetailsID) WHERE Type = ";
             Assert.Equal(Ids(analysesOf + "2"), Sorted(Filled(new AnalysesDataset(TM.MRM)).Dic.Keys));
             Assert.Equal(new[] { 3 }, Filled(new AnalysesDataset(3) { OptionsMode = TM.SIR }).Dic.Keys);
+            Assert.Empty(Filled(new AnalysesDataset(3) { OptionsMode = TM.MRM }).Dic.Keys);
             var forCompound = Filled(new AnalysesForCompoundDataset(TM.MRM) { CompoundID = cid });
             Assert.Equal(Ids(analysesOf + "2 AND CompoundID = " + cid), Sorted(forCompound.Dic.Values.Select(r => ((DataRows.AnalysesForCompoundDataRow)r).AnalysisID)));
 
@@ -168,6 +171,14 @@ namespace CompoundDatabaseClassLibrary.Tests
                 byIons.Dic.Values.Select(r => ((CompositeBaseDataRow)r).Compound_ID).Distinct().OrderBy(i => i));
             List<int> sirOfCompound = Ids("SELECT IonDetailsID FROM IonDetails WHERE Type = 1 AND CompoundID = " + cid);
             Assert.Equal(new[] { (string)ion[0, 2] }, Filled(new CompositeCompoundDataSetSIR(sirOfCompound)).Dic.Values.Select(r => ((CompositeBaseDataRow)r).Compound_Name).Distinct());
+
+            // No IDs read every ion; an ion with no quantitation row is kept when a method is set.
+            string joined = "View JOIN Compound USING (CompoundID) LEFT JOIN QuanIonView q USING (AcquisitionDetailsID, IonDetailsID)";
+            Assert.Equal(Count("SELECT COUNT(*) FROM MRMIonDetails" + joined), Filled(new CompositeCompoundDataSetMRM()).Rows);
+            Assert.Equal(Count("SELECT COUNT(*) FROM SIRIonDetails" + joined), Filled(new CompositeCompoundDataSetSIR()).Rows);
+            List<int> unquantified = Ids("SELECT IonDetailsID FROM MRMIonDetailsView WHERE IonDetailsID NOT IN (SELECT IonDetailsID FROM QuanIonView)");
+            Assert.NotEmpty(unquantified);
+            Assert.Equal(unquantified, Sorted(Filled(new CompositeCompoundDataSetMRM(unquantified) { MethodID = 2 }).Dic.Values.Select(r => ((CompositeBaseDataRow)r).QuantitationDetails_IonDetailsID)));
         }
 
         [Fact]
@@ -212,6 +223,10 @@ namespace CompoundDatabaseClassLibrary.Tests
             MethodAggregateDataRow method = methods.Cast<MethodAggregateDataRow>().Single(r => r.MethodID == 3);
             Assert.Equal(Column("SELECT Name || '.' || Extension FROM Method JOIN MethodBlob USING (MethodID) WHERE MethodID = 3"), new[] { method.MethodFilesCSV });
             Assert.Equal(Column("SELECT Columns.Name FROM Method JOIN Columns ON ColumnID = ColumnsID WHERE MethodID = 3"), new[] { method.ColumnName });
+            ((MethodsDataRow)method.MasterRow).Summary = "\r\n";
+            Task<string> singleLine = Task.Run(() => method.MethodSummarySingleLine);
+            Assert.True(singleLine.Wait(10000));
+            Assert.Equal("", singleLine.Result);
         }
 
         [Fact]
@@ -219,9 +234,12 @@ namespace CompoundDatabaseClassLibrary.Tests
         {
             var list = new CompoundAggregateDataset(db, new CompoundDataset(), new CompoundsInGroupDataset(), new GroupDataset());
             var resets = new SemaphoreSlim(0);
+            int firstSubscriberResets = 0;
+            list.CollectionChanged += (sender, e) => firstSubscriberResets++;
             list.CollectionChanged += (sender, e) => { if (e.Action == NotifyCollectionChangedAction.Reset) resets.Release(); };
             list.Fill();
             Assert.True(resets.Wait(0));
+            Assert.Equal(1, firstSubscriberResets);
             int all = list.Count;
             Func<string, string, string, List<AggregateDataset.FilterArgs>> filter = (dataset, field, value) => new List<AggregateDataset.FilterArgs> {
                 new AggregateDataset.FilterArgs { dataset = dataset, field = field, value = value, operation = AggregateDataset.FilterArgs.Operation.Substring } };
@@ -352,6 +370,15 @@ namespace CompoundDatabaseClassLibrary.Tests
         }
 
         [Fact]
+        public void CompositeRowsKeepIdTriplesWithTheSameDigitsApart()
+        {
+            Assert.NotEqual(new CompositeDataRowMRM { QuantitationDetails_ID = 1, QuanIonDetails_ID = 23, AcquisitionDetails_ID = 4 }.Reference(),
+                new CompositeDataRowMRM { QuantitationDetails_ID = 12, QuanIonDetails_ID = 3, AcquisitionDetails_ID = 4 }.Reference());
+            Assert.NotEqual(new CompositeDataRowSIR { QuantitationDetails_ID = 1, QuanIonDetails_ID = 23, AcquisitionDetails_ID = 4 }.Reference(),
+                new CompositeDataRowSIR { QuantitationDetails_ID = 12, QuanIonDetails_ID = 3, AcquisitionDetails_ID = 4 }.Reference());
+        }
+
+        [Fact]
         public void IonModeHelperNamesFindsAndChecksModesBothWays()
         {
             using (var t = new TempDatabase())
@@ -378,6 +405,12 @@ namespace CompoundDatabaseClassLibrary.Tests
                 clashes.Clear();
                 Assert.False(helper.CheckIonModeCompatibility(new List<int> { 1, 21 }, new List<int>(), out message, ref clashes));
                 Assert.Equal(new[] { 1, 21 }, clashes);
+                // An unset or unknown mode has no row: one already chosen is skipped, one to add
+                // can't be shown to mix.
+                clashes.Clear();
+                Assert.True(helper.CheckIonModeCompatibility(new List<int> { 1 }, new List<int> { 0, 99 }, out message, ref clashes));
+                Assert.False(helper.CheckIonModeCompatibility(new List<int> { 1, 99 }, new List<int>(), out message, ref clashes));
+                Assert.Equal(new[] { 99, 1 }, clashes);
             }
         }
 
