@@ -103,16 +103,14 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Atrazine-desisopropyl", groups[4], null, "C5H8ClN5", "173.0468", "1007-28-9", "Sigma 36628", null);
             CreateASMSIonDetails(aa, a, ma, 174, 96, 34, 18, 174, 78.9, 34, 18, 2.85, transMode);
 
-            a = CreateASMSCompound("Azaconazole", groups[2], null, "C12H11Cl2N2O2", "299.0228", "60207-31-0", "Sigma 34045", null);
+            a = CreateASMSCompound("Azaconazole", groups[2], null, "C12H11Cl2N3O2", "299.0228", "60207-31-0", "Sigma 34045", null);
             CreateASMSIonDetails(aa, a, ma, 300, 159, 28, 28, 300, 231.1, 28, 18, 5.44, transMode);
 
             a = CreateASMSCompound("Azafenidin", groups[3], null, "C15H13Cl2N3O2", "337.0385", "68049-83-2", null, null);
             CreateASMSIonDetails(aa, a, ma, 338.1, 299.1, 50, 29, 338.1, 299.1, 50, 20, 0, transMode);
 
             a = CreateASMSCompound("Azamethiphos", groups[0], null, "C9H10ClN2O5PS", "323.9737", "35575-96-3", "Sigma 45331", null);
-            // The two precursors differ in this entry, so a pair does not always share its
-            // precursor.
-            CreateASMSIonDetails(aa, a, ma, 325, 111.9, 25, 35, 138.9, 299.1, 25, 24, 4.48, transMode);
+            CreateASMSIonDetails(aa, a, ma, 325, 111.9, 25, 35, 325, 138.9, 25, 24, 4.48, transMode);
 
             a = CreateASMSCompound("Azimsulfuron", groups[3], null, "C13H16N10O5S", "424.1026", "120162-55-2", null, null);
             CreateASMSIonDetails(aa, a, ma, 425, 182, 35, 20, 425, 139.1, 35, 40, 0, transMode);
@@ -203,7 +201,7 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Butocarboxim", groups[0], null, "C7H14N2O2S", "190.0776", "34681-10-2", "Sigma 36121", null);
             CreateASMSIonDetails(aa, a, ma, 213, 75, 24, 15, 213, 156, 24, 10, 3.98, transMode);
 
-            a = CreateASMSCompound("Butocarboxim sulfoxide", groups[2], null, "C7H14N2O2S", "206.0725", "34681-24-8", "Sigma 45719", null);
+            a = CreateASMSCompound("Butocarboxim sulfoxide", groups[2], null, "C7H14N2O3S", "206.0725", "34681-24-8", "Sigma 45719", null);
             CreateASMSIonDetails(aa, a, ma, 207, 74.9, 17, 12, 207, 132, 17, 6, 1.83, transMode);
 
             a = CreateASMSCompound("Butoxycarboxim", groups[0], null, "C7H14N2O4S", "222.0674", "34681-23-7", "Sigma 36122", null);
@@ -329,7 +327,7 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Clopyralid", groups[3], null, "C6H3Cl2NO2", "190.9541", "1702-17-6", "Sigma 36758", null);
             CreateASMSIonDetails(aa, a, ma, 191.9, 173.9, 24, 10, 191.9, 145.9, 24, 20, 2.21, transMode);
 
-            a = CreateASMSCompound("Cloquintocet-mexyl", groups[3], null, "C18H13ClNO3", "335.1288", "99607-70-2", "Sigma 46123", null);
+            a = CreateASMSCompound("Cloquintocet-mexyl", groups[3], null, "C18H22ClNO3", "335.1288", "99607-70-2", "Sigma 46123", null);
             CreateASMSIonDetails(aa, a, ma, 336.1, 238, 24, 16, 336.1, 192, 24, 30, 7.22, transMode);
 
             a = CreateASMSCompound("Cloquintocet-methyl", groups[3], null, "C15H13ClFN5O5S", "429.0310", "147150-35-4", null, null);
@@ -510,7 +508,7 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Disulfoton", groups[0], groups[1], "C8H19O2PS3", "274.0285", "298-04-4", "Sigma 45460", null);
             CreateASMSIonDetails(aa, a, ma, 274.9, 89, 10, 20, 274.9, 61.1, 10, 35, 6.8, transMode);
 
-            a = CreateASMSCompound("Disulfoton-sulfone", groups[4], null, "C8H19OPS3", "306.0183", "2497-06-5", "Sigma 45871", null);
+            a = CreateASMSCompound("Disulfoton-sulfone", groups[4], null, "C8H19O4PS3", "306.0183", "2497-06-5", "Sigma 45871", null);
             CreateASMSIonDetails(aa, a, ma, 307.1, 97.1, 18, 28, 307.1, 153.1, 18, 12, 5.16, transMode);
 
             a = CreateASMSCompound("Disulfoton-sulfoxide", groups[4], null, "C8H19O3PS3", "290.0234", "2497-07-6", "Sigma 45897", null);
@@ -574,7 +572,7 @@ namespace CompoundDatabaseClassLibrary
             CreateASMSIonDetails(aa, a, ma, 242.1, 107, 22, 18, 242.1, 185.1, 22, 8, 3.08, transMode);
 
             a = CreateASMSCompound("Ethion", groups[1], null, "C9H22O4P2S4", "383.9876", "563-12-2", "Sigma 45477", null);
-            CreateASMSIonDetails(aa, a, ma, 284.9, 199.1, 19, 10, 284.9, 97, 19, 46, 5.22, transMode);
+            CreateASMSIonDetails(aa, a, ma, 384.9, 199.1, 19, 10, 384.9, 97, 19, 46, 5.22, transMode);
 
             a = CreateASMSCompound("Ethiprole", groups[0], null, "C13H9Cl2F3N4OS", "395.9826", "181587-01-9", "Sigma 33976", null);
             CreateASMSIonDetails(aa, a, ma, 414.1, 396.9, 15, 9, 414.1, 350.9, 15, 25, 5.87, transMode);
@@ -744,7 +742,7 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Fluquinconazole", groups[2], null, "C16H8Cl2FN5O", "375.0090", "136426-54-5", "Sigma 46301", null);
             CreateASMSIonDetails(aa, a, ma, 376, 348.8, 40, 18, 376, 306.9, 40, 30, 6.17, transMode);
 
-            a = CreateASMSCompound("Fluridon", groups[3], null, "C19H14F3NO", "329.1027", "59756-60", "Sigma 45511", null);
+            a = CreateASMSCompound("Fluridon", groups[3], null, "C19H14F3NO", "329.1027", "59756-60-4", "Sigma 45511", null);
             CreateASMSIonDetails(aa, a, ma, 330.1, 310.2, 60, 30, 330.1, 259.2, 60, 40, 5.59, transMode);
 
             a = CreateASMSCompound("Fluroxypyr", groups[3], null, "C7H5Cl2FN2O3", "253.9661", "69377-81-7", "Sigma 45758", null);
@@ -774,7 +772,7 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Foramsulfuron", groups[3], null, "C17H20N6O7S", "452.1114", "173159-57-4", "Sigma 33977", null);
             CreateASMSIonDetails(aa, a, ma, 453, 182, 29, 22, 453, 272, 29, 14, 4.92, transMode);
 
-            a = CreateASMSCompound("Forchlorfuron", groups[5], null, "C12", "H10ClN3O", "247.0512", "Sigma C2791", null);
+            a = CreateASMSCompound("Forchlorfuron", groups[5], null, "C12H10ClN3O", "247.0512", "68157-60-8", "Sigma C2791", null);
             CreateASMSIonDetails(aa, a, ma, 248.1, 129, 30, 15, 248.1, 93, 30, 35, 0, transMode);
 
             a = CreateASMSCompound("Formetanate", groups[0], groups[1], "C11H15N3O2", "221.1164", "22259-30-9", "Sigma 45514", null);
@@ -1072,7 +1070,7 @@ namespace CompoundDatabaseClassLibrary
             a = CreateASMSCompound("Oxasulfuron", groups[3], null, "C17H18N4O6S", "406.0947", "144651-06-9", "Sigma 46416", null);
             CreateASMSIonDetails(aa, a, ma, 407, 150.1, 25, 20, 407, 107.1, 25, 50, 4.4, transMode);
 
-            a = CreateASMSCompound("Oxaziclomefone", groups[3], null, "C20H19Cl6NO2", "375.0793", "153197-14-9", null, null);
+            a = CreateASMSCompound("Oxaziclomefone", groups[3], null, "C20H19Cl2NO2", "375.0793", "153197-14-9", null, null);
             CreateASMSIonDetails(aa, a, ma, 376.1, 190.1, 30, 15, 376.1, 161.1, 30, 30, 0, transMode);
 
             a = CreateASMSCompound("Oxycarboxin", groups[2], null, "C12H13NO4S", "267.0565", "5259-88-1", "Sigma 36185", null);

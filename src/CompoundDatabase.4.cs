@@ -9,7 +9,10 @@ namespace CompoundDatabaseClassLibrary
     {
         #region ASMS Methods
 
-        public void CreateASMSDatabase(DatabaseUpdateEventHandler eventHandler)
+        /// <summary>
+        /// Returns false when the build or the run fails.
+        /// </summary>
+        public bool CreateASMSDatabase(DatabaseUpdateEventHandler eventHandler)
         {
             try
             {
@@ -47,13 +50,15 @@ namespace CompoundDatabaseClassLibrary
                 CreateASMSChloramphenicolAcquisitionDetails(analysis, methods[2], groups, TransMode.TM_SIR);
 
                 //Run the updater
-                updater.RunActions();
+                return updater.RunActions();
             }
             catch (Actions.Data.ActionDataException)
             {
+                return false;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 

@@ -65,12 +65,14 @@ namespace CompoundDatabaseClassLibrary
                     // Do schema update
                     if (!this.UpdateDatabaseSchema())
                     {
-                        string.Format("Serious Error: Unable to update database[{0}]. ", name);
+                        this.db.Dispose();
+                        throw new Exception(string.Format("Serious Error: Unable to update database[{0}]. ", name));
                     }
                     else
                     {
-                        // Recreate the views and the default data
+                        // Recreate the views and the default data, then read back the new version
                         this.BuildEmptyDatabase();
+                        this.versionTable.ReadEntireTable(this.db);
                     }
                 }
             }

@@ -97,8 +97,6 @@ namespace CompoundDatabaseClassLibrary
             sb.AppendFormat("Compound{0:00000}_{1}", compoundID, sPostFix);
             string sName = sb.ToString();
 
-            AddGroupMembership(rand, compoundID);
-
             sb = new System.Text.StringBuilder();
             sb.AppendFormat("C{0}O{1}H{2}", GetRandomInt(rand, 2, 12), GetRandomInt(rand, 2, 5),
                 GetRandomInt(rand, 2, 26));
@@ -124,10 +122,11 @@ namespace CompoundDatabaseClassLibrary
             c.Data["CAS"] = sCas;
             c.Data["Info"] = sInfo;
             c.Data["Structure"] = sStructure;
+            AddGroupMembership(rand, c);
             return c;
         }
 
-        private void AddGroupMembership(Random rand, int c)
+        private void AddGroupMembership(Random rand, CompoundAction c)
         {
             // Group IDs start at up to 5, matching the five groups from CreateTestGroups. Each
             // later ID is drawn strictly below the previous one, so a compound never gets the same
@@ -136,8 +135,6 @@ namespace CompoundDatabaseClassLibrary
             while (groupCount > 0)
             {
                 CompoundsInGroupsAction cig = updater.ActionsFactory.CreateCompoundInGroupsInsertAction();
-                // The raw compound number is stored here, while other rows store the action object
-                // itself.
                 cig.Data["CompoundID"] = c;
                 cig.Data["GroupID"] = groupCount;
                 if (groupCount > 1)
@@ -441,11 +438,11 @@ namespace CompoundDatabaseClassLibrary
         }
 
         /// <summary>
-        /// Creates a test database.
+        /// Creates a test database; returns false when the build or the run fails.
         /// </summary>
         /// <param name="n">
         /// </param>
-        public void CreateTestDatabase(int n)
+        public bool CreateTestDatabase(int n)
         {
             try
             {
@@ -503,15 +500,16 @@ namespace CompoundDatabaseClassLibrary
                     }
                 }
 
-                // Any exception from the build or the run is swallowed, so a failure leaves the
-                // database without the queued rows and gives no signal to the caller.
-                updater.RunActions();
+                // A failure leaves the database without the queued rows and returns false.
+                return updater.RunActions();
             }
             catch (Data.ActionDataException)
             {
+                return false;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 

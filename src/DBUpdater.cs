@@ -114,8 +114,8 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         private void UpdateStatus()
         {
-            // Nothing is reported until a ProgressUpdater delegate is assigned.
-            // SetProgressUpdateRange must be called first, because progressDiff starts at zero.
+            // Nothing is reported until a ProgressUpdater delegate is assigned. Without a range of
+            // at least one (progressDiff starts at zero) only the final action reports.
             if (progressUpdater != null)
             {
                 // The bar is moved only every modNumber actions, so there are about progressDiff
@@ -123,7 +123,7 @@ namespace CompoundDatabaseClassLibrary
                 // 200 actions, modNumber is 200 / 50 = 4, and a report is sent every 4th completed
                 // action. With 10 actions and the same range, modNumber is 10, so only the final
                 // action reports.
-                int modNumber = (numberOfActionsToRun >= progressDiff) ?
+                int modNumber = (numberOfActionsToRun >= progressDiff && progressDiff >= 1) ?
                                      numberOfActionsToRun / (int)(progressDiff) :
                                      (numberOfActionsToRun);
                 if (actionsDone % modNumber == 0)
@@ -206,6 +206,12 @@ namespace CompoundDatabaseClassLibrary
         {
             bool added = false;
 
+            // Each Data object may be queued only once across all three queues. Dictionary.Add
+            // throws if the same Data is added again or if action.Data is null, before the action
+            // is queued. The map is filled even for an action whose type matches no queue, in
+            // which case the method returns false.
+            dataToActionMap.Add(action.Data, action);
+
             // determine type
             if (action.Action == ActionType.INSERT)
             {
@@ -224,12 +230,6 @@ namespace CompoundDatabaseClassLibrary
                 deletes.Add(action);
                 added = true;
             }
-
-            // Each Data object may be queued only once across all three queues. Dictionary.Add
-            // throws if the same Data is added again or if action.Data is null. The map is filled
-            // even for an action whose type matches no queue, in which case the method returns
-            // false.
-            dataToActionMap.Add(action.Data, action);
 
             return added;
         }
@@ -300,7 +300,15 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         public void RemoveActions(ActionType actionType)
         {
-            // Only the chosen queue is cleared. An unknown action type changes nothing.
+            // Only the chosen queue is cleared, with its actions' map entries. An unknown action
+            // type changes nothing.
+            foreach (DBAction action in GetActions())
+            {
+                if (action.Action == actionType)
+                {
+                    dataToActionMap.Remove(action.Data);
+                }
+            }
             if (actionType == ActionType.INSERT)
             {
                 inserts.Clear();
@@ -457,8 +465,9 @@ namespace CompoundDatabaseClassLibrary
                     database.RollbackTransaction(updateTransaction);
                 }
             }
-            catch (Data.ActionDataException ade)
+            catch (Exception ade)
             {
+                ret = false;
                 database.RollbackTransaction(updateTransaction);
                 UtilityClassLibrary.Logger.LOGGER.HandleException(ade);
             }

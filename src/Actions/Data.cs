@@ -475,8 +475,8 @@ namespace CompoundDatabaseClassLibrary.Actions
             }
 
             string ret = strBld.ToString();
-            // Drops the last character, normally the trailing comma of the final pair.
-            if (ret.Length >= 1) ret = ret.Remove(ret.Length - 1);
+            // Drops the trailing comma of the final pair, if it has one.
+            if (ret.EndsWith(",")) ret = ret.Remove(ret.Length - 1);
 
             return ret;
         }
@@ -520,14 +520,15 @@ namespace CompoundDatabaseClassLibrary.Actions
                             strBld.Append("[" + key + ", ");
                             strBld.Append(" ***REF*** ");
 
-                            // Added once per reference field and never removed, so a record
-                            // referenced twice through siblings also reports as cyclic.
+                            // On the path only while the referenced record is printed, so a
+                            // record referenced twice through siblings is printed both times.
                             parentCollection.Add(this);
                             level += 1;
                             // level is passed by ref and restored afterwards, so each nesting
                             // depth gets one more tab of indent.
                             strBld.Append("<<" + indexData.GetDataDetails(parentCollection, indexData.keys, ref level) + ">>");
                             level -= 1;
+                            parentCollection.Remove(this);
                         }
                         else
                         {
@@ -543,7 +544,7 @@ namespace CompoundDatabaseClassLibrary.Actions
 
             string ret = strBld.ToString();
             
-            if (ret.Length >= 1) ret = ret.Remove(ret.Length - 1);
+            if (ret.EndsWith(",")) ret = ret.Remove(ret.Length - 1);
 
             return ret;
         }

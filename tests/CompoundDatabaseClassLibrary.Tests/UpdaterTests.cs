@@ -81,6 +81,14 @@ namespace CompoundDatabaseClassLibrary.Tests
                 Assert.True(updater.RunActions());
                 Assert.Equal("3", Row(t, "SELECT COUNT(*) FROM Groups"));
 
+                // Inserts taken off by type can be queued again.
+                var again = f.CreateGroupInsertAction();
+                again.Data["Name"] = "Again";
+                updater.RemoveActions(ActionType.INSERT);
+                f.CreateGroupInsertAction((GroupData)again.Data);
+                Assert.True(updater.RunActions());
+                Assert.Equal("4", Row(t, "SELECT COUNT(*) FROM Groups"));
+
                 // The same action applied straight through the database.
                 var direct = new GroupAction(t.Db, ActionType.INSERT);
                 direct.Data["Name"] = "Direct";
@@ -95,7 +103,7 @@ namespace CompoundDatabaseClassLibrary.Tests
             using (var t = new TempDatabase())
             {
                 int calls = 0;
-                t.Db.CreateASMSDatabase(() => calls++);
+                Assert.True(t.Db.CreateASMSDatabase(() => calls++));
                 Assert.Equal(1, calls);
                 Assert.Equal("12|2|1|2|1|1|6|6|6|382|764|759|759|1354|764|682", Row(t, "SELECT " + string.Join(", ",
                     new[] { "Groups", "Columns", "ColumnChemistry", "ColumnLength", "ColumnDiameter", "ColumnParticle", "Method", "MethodBlob", "Analysis",
@@ -123,6 +131,10 @@ namespace CompoundDatabaseClassLibrary.Tests
                 Assert.Equal("Antibiotics|321|152.1|30|18", Row(t, "SELECT g.Name, m.ParentMass, m.ProductMass, m.CV, m.CE FROM Compound c " +
                     "JOIN CompoundsInGroup l ON l.CompoundID = c.CompoundID JOIN Groups g ON g.GroupsID = l.GroupID " +
                     "JOIN IonDetails i ON i.CompoundID = c.CompoundID AND i.Type = 2 JOIN MrmAcquisitionDetails m ON m.AcquisitionDetailsID = i.AcquisitionDetails1 WHERE c.Name = 'Chloramphenicol'"));
+                // Each transition loses mass from a precursor no lighter than the compound's ion.
+                Assert.Equal("0", Row(t, "SELECT COUNT(*) FROM IonDetails i JOIN Compound c ON c.CompoundID = i.CompoundID JOIN MrmAcquisitionDetails m " +
+                    "ON m.AcquisitionDetailsID IN (i.AcquisitionDetails1, i.AcquisitionDetails2) WHERE i.Type = 2 AND (m.ProductMass >= m.ParentMass OR m.ParentMass < c.Mass - 1.5)"));
+                Assert.Equal("C12H10ClN3O|247.0512|68157-60-8", Row(t, "SELECT Formula, Mass, CAS FROM Compound WHERE Name = 'Forchlorfuron'"));
             }
         }
 
@@ -131,7 +143,7 @@ namespace CompoundDatabaseClassLibrary.Tests
         {
             using (var t = new TempDatabase())
             {
-                t.Db.CreateTestDatabase(4);
+                Assert.True(t.Db.CreateTestDatabase(4));
                 object[,] names = t.Query("SELECT Name FROM Compound ORDER BY Name");
                 Assert.Equal(new[] { "Compound00001_MRM_2", "Compound00001_SIR_2", "Compound00002_MRM_1", "Compound00002_SIR_1",
                     "Compound00003_MRM_2", "Compound00003_SIR_2", "Compound00004_MRM_1", "Compound00004_SIR_1" },
@@ -139,6 +151,18 @@ namespace CompoundDatabaseClassLibrary.Tests
                 Assert.Equal("5|6|2|2|200|0", Row(t, "SELECT (SELECT COUNT(*) FROM Groups), (SELECT COUNT(*) FROM CompoundType), (SELECT COUNT(*) FROM Method), " +
                     "(SELECT COUNT(*) FROM MethodBlob), (SELECT COUNT(*) FROM Analysis), " +
                     "(SELECT COUNT(*) FROM IonDetails WHERE CompoundID NOT IN (SELECT CompoundID FROM Compound))"));
+            }
+        }
+
+        [Fact]
+        public void SeedersReportARunThatFailsAndWriteNothing()
+        {
+            using (var t = new TempDatabase())
+            {
+                Assert.True(t.Db.Execute("DROP TABLE MethodBlob"));
+                Assert.False(t.Db.CreateASMSDatabase(null));
+                Assert.False(t.Db.CreateTestDatabase(4));
+                Assert.Equal("0|0", Row(t, "SELECT (SELECT COUNT(*) FROM Compound), (SELECT COUNT(*) FROM Groups)"));
             }
         }
 
@@ -327,9 +351,19 @@ namespace CompoundDatabaseClassLibrary.Tests
                 Assert.Equal("Herbicide|0|0", Row(t, "SELECT (SELECT group_concat(Name) FROM Groups), (SELECT COUNT(*) FROM Compound), (SELECT COUNT(*) FROM CompoundsInGroup)"));
                 Assert.Equal(1, calls);
 
-                // Nothing is left queued or open: the next run writes only its own row.
+                // An update that fails after the inserts went well undoes them too.
+                f.CreateGroupInsertAction().Data["Name"] = "Undone";
+                f.CreateCompoundUpdateAction().Data["Name"] = "No key";
+                Stderr(() => Assert.False(updater.RunActions()));
+                Assert.Equal("Herbicide|0|0", Row(t, "SELECT (SELECT group_concat(Name) FROM Groups), (SELECT COUNT(*) FROM Compound), (SELECT COUNT(*) FROM CompoundsInGroup)"));
+
+                // Nothing is left queued or open: the next run writes only its own row, and a
+                // progress delegate with no range set reports the last action only.
+                var progress = new List<float>();
+                updater.ProgressUpdater = p => progress.Add(p);
                 f.CreateCompoundInsertAction().Data["Name"] = "Propazine";
                 Assert.True(updater.RunActions());
+                Assert.Single(progress);
                 Assert.Equal(2, calls);
                 Assert.Equal("Propazine", Row(t, "SELECT group_concat(Name) FROM Compound"));
             }
