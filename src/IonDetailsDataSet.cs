@@ -1,155 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
 using System.Data;
 
 namespace CompoundDatabaseClassLibrary
 {
-	/// <summary>
-	/// Loads MRM ion details joined to their acquisition, compound and quantitation rows.
-	/// </summary>
-	public class MRMIonDetailsDataSet: IonDetailsBaseDataSet
-	{
-		#region " Public Methods "
-
-		public IonDetailsBaseDataRow this[int ID]
-		{
-			get
-			{
-				// An ID of 0 returns null before the dictionary is read, so callers can pass an
-				// unset ID.
-				if (ID == 0)
-					return null;
-				else
-					return Dic[ID] as MRMIonDetailsDataRow;
-			}
-		}
-
-		protected override string GetSql()
-		{
-			// The OR join matches any of the five acquisition slots. An ion detail that points to
-			// several MRM acquisitions therefore yields one joined row for each of them.
-			string sql = "SELECT {0} "
-								+ "FROM IonDetails "
-								+ "INNER JOIN MrmAcquisitionDetails ON "
-								+ "(IonDetails.AcquisitionDetails1 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails2 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails3 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails4 = MrmAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails5 = MrmAcquisitionDetails.AcquisitionDetailsID) "
-								+ "AND IonDetails.Type IN (" + (int)CompoundDatabase.TransMode.TM_MRM + "," + (int)CompoundDatabase.TransMode.TM_PSEUDO_MRM + ") "
-								+ "INNER JOIN Compound ON IonDetails.CompoundID = Compound.CompoundID "
-								+ "INNER JOIN QuantitationDetails ON IonDetails.IonDetailsID = QuantitationDetails.IonDetailsID "
-								+ "{1} {2}";
-
-			System.Text.StringBuilder strBuild = new System.Text.StringBuilder();			
-			strBuild.AppendFormat(
-									sql
-									, MRMIonDetailsDataRow.GetSqlSelectColumns()
-									, GetFilter()
-									, MRMIonDetailsDataRow.GetOrderBy()
-				);
-			return strBuild.ToString();
-		}
-
-		public override DataRow CreateItem()
-		{
-			return new MRMIonDetailsDataRow();
-		}
-		#endregion " Public Methods "
-
-		#region Constructors / Destructor
-
-        public MRMIonDetailsDataSet()
-			: this( -1 )
-		{ 	
-		}
-
-        public MRMIonDetailsDataSet(int iIonDetailsID)
-			: base(iIonDetailsID)
-		{
-		}
-
-		public MRMIonDetailsDataSet(System.Collections.Generic.List<int> iIonDetailsIDs)
-			: base(iIonDetailsIDs)
-		{
-		}
-	
-		#endregion
-	}
-
     /// <summary>
-    /// The SIR counterpart of MRMIonDetailsDataSet; it differs only in the acquisition table and
-    /// the row type.
+    /// Reads ion details, filtered by ID or list, then optionally by mode and compound, with the
+    /// conditions joined by AND.
     /// </summary>
-    public class SIRIonDetailsDataSet: IonDetailsBaseDataSet
-	{
+    public class IonDetailsDataSet : DataSet
+    {
+        private int iIonDetailsID = -1;
+        private List<int> iIonDetailsIDs = new List<int>();
+        private CompoundDatabase.TransMode transModeType;
+        private int compoundID = -1;
 
+        public int CompoundID
+        {
+            get { return compoundID; }
+            set { compoundID = value; }
+        }
 
-		#region " Public Methods "
+        /// <summary>
+        /// TM_NONE here means no mode filter is applied.
+        /// </summary>
+        public IonDetailsDataSet()
+            : this(-1, CompoundDatabase.TransMode.TM_NONE)
+        {
+        }
 
-		public IonDetailsBaseDataRow this[int ID]
-		{
-			get
-			{
-				// An ID of 0 returns null, as in the MRM set.
-				if (ID == 0)
-					return null;
-				else
-					return Dic[ID] as SIRIonDetailsDataRow;
-			}
-		}
+        public IonDetailsDataSet(CompoundDatabase.TransMode transModeType)
+            : this(-1, transModeType)
+        {
+        }
 
-		protected override string GetSql()
-		{
-			// Each SIR acquisition slot that matches produces its own row, and an ion detail with
-			// no quantitation row is left out.
-			string sql = "SELECT {0} "
-								+ "FROM IonDetails "
-								+ "INNER JOIN SirAcquisitionDetails ON "
-								+ "(IonDetails.AcquisitionDetails1 = SirAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails2 = SirAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails3 = SirAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails4 = SirAcquisitionDetails.AcquisitionDetailsID OR "
-								+ "IonDetails.AcquisitionDetails5 = SirAcquisitionDetails.AcquisitionDetailsID) "
-								+ "AND IonDetails.Type IN (" + (int)CompoundDatabase.TransMode.TM_SIR + "," + (int)CompoundDatabase.TransMode.TM_PSEUDO_SIR + ") "
-								+ "INNER JOIN Compound ON IonDetails.CompoundID = Compound.CompoundID "
-								+ "INNER JOIN QuantitationDetails ON IonDetails.IonDetailsID = QuantitationDetails.IonDetailsID "
-								+ "{1} {2}";
+        public IonDetailsDataSet(int iIonDetailsID) :
+            this (iIonDetailsID, CompoundDatabase.TransMode.TM_NONE)
+        {
+        }
 
-			System.Text.StringBuilder strBuild = new System.Text.StringBuilder();			
-			strBuild.AppendFormat(
-									sql
-									, SIRIonDetailsDataRow.GetSqlSelectColumns()
-									, GetFilter()
-									, SIRIonDetailsDataRow.GetOrderBy()
-				);
+        public IonDetailsDataSet(int iIonDetailsID, CompoundDatabase.TransMode transModeType)
+        {
+            this.iIonDetailsID = iIonDetailsID;
+            this.transModeType = transModeType;
+        }
 
-			return strBuild.ToString();
-		}
+        public IonDetailsDataSet(List<int> iIonDetailsIDs) :
+            this (iIonDetailsIDs, CompoundDatabase.TransMode.TM_NONE)
+        {
+        }
 
-		public override DataRow CreateItem()
-		{
-			return new SIRIonDetailsDataRow();
-		}
-		#endregion " Public Methods "
+        public IonDetailsDataSet(List<int> iIonDetailsIDs, CompoundDatabase.TransMode transModeType)
+        {
+            this.iIonDetailsIDs = iIonDetailsIDs;
+            this.transModeType = transModeType;
+        }
 
-		#region Constructors / Destructor
+        public new IonDetailsDataRow this[int ID]
+        {
+            get { return Dic[ID] as IonDetailsDataRow; }
+        }
 
-        public SIRIonDetailsDataSet()
-			: this( -1 )
-		{ 	
-		}
+        protected override string GetSql()
+        {
+            string strSql =
+                "SELECT {0} "
+                + "FROM IonDetails "
+                + "{1} "
+                + "{2}";
 
-        public SIRIonDetailsDataSet(int iIonDetailsID)
-			: base(iIonDetailsID)
-		{
-		}
+            StringBuilder builder = new StringBuilder();
+            // Insert our Where Statement
 
-        public SIRIonDetailsDataSet(System.Collections.Generic.List<int> iIonDetailsIDs)
-			: base(iIonDetailsIDs)
-		{
-		}
-	
-		#endregion
-	}
-	
-	
+            builder.AppendFormat(strSql, IonDetailsDataRow.GetSqlSelectColumns(), GetFilter(), IonDetailsDataRow.GetOrderBy());
+            // Insert our Select Columns
+
+            string sSql = builder.ToString();
+            return sSql;
+        }
+
+        protected string GetFilter()
+        {
+            string strFilter = "";
+
+            if (iIonDetailsID != -1)
+            {
+                strFilter += "WHERE IonDetails.IonDetailsID = " + iIonDetailsID + " ";
+            }
+            else if (iIonDetailsIDs.Count > 0)
+            {
+                strFilter += "WHERE " + GetIDFilter("IonDetails.IonDetailsID", iIonDetailsIDs);
+            }
+
+            // TM_NONE and TM_LC share the value 0, so neither can be used as a filter on Type.
+            if( ( transModeType != CompoundDatabase.TransMode.TM_NONE ) )
+            {
+                if( strFilter.Length > 0 )
+                {
+                    strFilter += " AND ";
+                }
+                else
+                {
+                    strFilter += "WHERE ";
+                }
+                // Spacing
+                strFilter += "IonDetails.Type = " + transModeType.GetHashCode() + " ";
+            }
+
+            // Only positive compound IDs filter; the default -1 and 0 are both ignored.
+            if( compoundID > 0 )
+            {
+                if( strFilter.Length > 0 )
+                {
+                    strFilter += " AND ";
+                }
+                else
+                {
+                    strFilter += "WHERE ";
+                }
+                // Spacing
+
+                strFilter += "CompoundID = " + compoundID.ToString() + " ";
+            }
+
+            return strFilter;
+        }
+
+        public override DataRow CreateItem()
+        {
+            return new IonDetailsDataRow();
+        }
+    }
 }
