@@ -47,11 +47,11 @@ namespace CompoundDatabaseClassLibrary
         {
             dataEntries = new object[ColumnBindings.Count];
             int i = 0;
-            foreach(ColumnParticleIDToSource j in ColumnBindings)
+            foreach(ColumnParticleIDToSource binding in ColumnBindings)
             {
                 // The defaults match each property's cast (0, "", false), so reading ID or GC on a
                 // new row succeeds.
-                dataEntries[i++] = j.DEFAULT;
+                dataEntries[i++] = binding.DEFAULT;
             }
         }
     }

@@ -21,7 +21,7 @@ namespace CompoundDatabaseClassLibrary
         /// The group prefix on each property names the record it comes from; the underscore
         /// separates that prefix from the field name.
         /// </summary>
-        public abstract int IonDetailsID_IonModeID { get; set; }
+        public abstract int IonDetails_IonModeID { get; set; }
 
         public abstract int Compound_ID { get; set; }
         public abstract string Compound_Name { get; set; }
@@ -68,7 +68,7 @@ namespace CompoundDatabaseClassLibrary
         public abstract int QuanIonDetails_ID { get; set; }
         public abstract bool QuanIonDetails_Main { get; set; }
         public abstract float QuanIonDetails_Ratio { get; set; }
-        public abstract bool QuanIonDetails_Sum { get; set; }
+        public abstract bool QuanIonDetails_UseInResponse { get; set; }
 
     }
 }

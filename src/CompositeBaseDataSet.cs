@@ -76,9 +76,9 @@ namespace CompoundDatabaseClassLibrary
                 {
                     // A new ion mode within the same compound counts only when the row has a
                     // quantitation ID that has not been seen for this compound yet.
-                    if (currentModeID != comBaseRow.IonDetailsID_IonModeID && comBaseRow.QuantitationDetails_ID != 0)
+                    if (currentModeID != comBaseRow.IonDetails_IonModeID && comBaseRow.QuantitationDetails_ID != 0)
                     {
-                        currentModeID = comBaseRow.IonDetailsID_IonModeID;
+                        currentModeID = comBaseRow.IonDetails_IonModeID;
                         if (!quanIDSeen.Contains(comBaseRow.QuantitationDetails_ID))
                         {
                             quanIDSeen.Add(comBaseRow.QuantitationDetails_ID);
@@ -89,7 +89,7 @@ namespace CompoundDatabaseClassLibrary
                 else
                 {
                     currentCompound = compoundName;
-                    currentModeID = comBaseRow.IonDetailsID_IonModeID;
+                    currentModeID = comBaseRow.IonDetails_IonModeID;
                     quanIDSeen.Clear();
                     if (comBaseRow.QuantitationDetails_ID != 0)
                         quanIDSeen.Add(comBaseRow.QuantitationDetails_ID);
@@ -106,7 +106,7 @@ namespace CompoundDatabaseClassLibrary
                 {
                     if (comBaseRow.Compound_Name == reassignName)
                     {
-                        IonModeDataRow theMode = (IonModeDataRow)ionModes.GetRow(comBaseRow.IonDetailsID_IonModeID);
+                        IonModeDataRow theMode = (IonModeDataRow)ionModes.GetRow(comBaseRow.IonDetails_IonModeID);
                         // The new name is the compound name plus "_" plus the ion mode name. For
                         // example "Caffeine" in mode "ES+" becomes "Caffeine_ES+". The mode must
                         // be present in ionModes.

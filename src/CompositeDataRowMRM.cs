@@ -99,10 +99,9 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         public static string GetOrderBy()
         {
-            string order = "ORDER BY " +
+            return "ORDER BY " +
                             COL_COMPOUND_NAME.SOURCE + " ASC, " +
                             COL_QUANTITATIONDETAILS_IONDETAILS_ID.SOURCE + " ASC";
-            return order;
         }
 
 
@@ -134,7 +133,7 @@ namespace CompoundDatabaseClassLibrary
             get { return (int)dataEntries[COL_ACQUISITIONDETAILS_CE.ID]; }
             set { dataEntries[COL_ACQUISITIONDETAILS_CE.ID] = value; }
         }
-        public override int IonDetailsID_IonModeID
+        public override int IonDetails_IonModeID
         {
             get { return (int)dataEntries[COL_IONDETAILS_IONMODE_ID.ID]; }
             set { dataEntries[COL_IONDETAILS_IONMODE_ID.ID] = value; }
@@ -296,10 +295,7 @@ namespace CompoundDatabaseClassLibrary
             get { return (float)dataEntries[COL_QUANIONDETAILS_RATIO.ID]; }
             set { dataEntries[COL_QUANIONDETAILS_RATIO.ID] = value; }
         }
-        /// <summary>
-        /// This property exposes the UseInResponse column under the name Sum.
-        /// </summary>
-        public override bool QuanIonDetails_Sum
+        public override bool QuanIonDetails_UseInResponse
         {
             get { return (bool)dataEntries[COL_QUANIONDETAILS_USEINRESPONSE.ID]; }
             set { dataEntries[COL_QUANIONDETAILS_USEINRESPONSE.ID] = value; }
@@ -313,15 +309,14 @@ namespace CompoundDatabaseClassLibrary
         }
 
         public override int Reference() {
-            int dbCompoundQuantID = this.QuantitationDetails_ID;
-            string referencePrototype = dbCompoundQuantID.ToString() + "," + this.QuanIonDetails_ID.ToString() + "," + this.AcquisitionDetails_ID.ToString();
+            string key = this.QuantitationDetails_ID.ToString() + "," + this.QuanIonDetails_ID.ToString() + "," + this.AcquisitionDetails_ID.ToString();
 
             // String.GetHashCode is not guaranteed stable across processes or .NET versions, so
             // this key is only meaningful within one running process. The three IDs are
             // joined with commas: for QuantitationDetails_ID 12, QuanIonDetails_ID 3 and
             // AcquisitionDetails_ID 45 the string is "12,3,45". Hash collisions can still give
             // two rows the same key.
-            return referencePrototype.GetHashCode();
+            return key.GetHashCode();
         }
     }
 }

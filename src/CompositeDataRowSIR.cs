@@ -173,7 +173,7 @@ namespace CompoundDatabaseClassLibrary
             set { }
         }
 
-        public override int IonDetailsID_IonModeID
+        public override int IonDetails_IonModeID
         {
             get { return (int)dataEntries[COL_IONDETAILS_IONMODE_ID.ID]; }
             set { dataEntries[COL_IONDETAILS_IONMODE_ID.ID] = value; }
@@ -373,10 +373,7 @@ namespace CompoundDatabaseClassLibrary
             set { dataEntries[COL_QUANIONDETAILS_RATIO.ID] = value; }
         }
 
-        /// <summary>
-        /// Backed by the UseInResponse column, even though the property is named Sum.
-        /// </summary>
-        public override bool QuanIonDetails_Sum
+        public override bool QuanIonDetails_UseInResponse
         {
             get { return (bool)dataEntries[COL_QUANIONDETAILS_USEINRESPONSE.ID]; }
             set { dataEntries[COL_QUANIONDETAILS_USEINRESPONSE.ID] = value; }

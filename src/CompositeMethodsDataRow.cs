@@ -23,12 +23,12 @@ namespace CompoundDatabaseClassLibrary {
 		/// Static initializers run in textual order, so the list holds these columns with IDs 0 to
 		/// 10 in sequence; a column appended at the end would take ID 11.
 		/// </summary>
-		public static CompositeMethodsColumnIDToSource COL_METHOD_ID = new CompositeMethodsColumnIDToSource(0, "Method.MethodID", (int)0);
+		public static CompositeMethodsColumnIDToSource COL_METHOD_ID = new CompositeMethodsColumnIDToSource(0, "Method.MethodID", 0);
 		public static CompositeMethodsColumnIDToSource COL_GUID = new CompositeMethodsColumnIDToSource(1, "Method.GUID", "");
 		public static CompositeMethodsColumnIDToSource COL_NAME = new CompositeMethodsColumnIDToSource(2, "Method.Name", "");
-		public static CompositeMethodsColumnIDToSource COL_COLUMN_ID = new CompositeMethodsColumnIDToSource(3, "Method.ColumnID", (int)0);
+		public static CompositeMethodsColumnIDToSource COL_COLUMN_ID = new CompositeMethodsColumnIDToSource(3, "Method.ColumnID", 0);
 
-		public static CompositeMethodsColumnIDToSource COL_GC = new CompositeMethodsColumnIDToSource(4, "Method.GC", (bool)false);
+		public static CompositeMethodsColumnIDToSource COL_GC = new CompositeMethodsColumnIDToSource(4, "Method.GC", false);
 		public static CompositeMethodsColumnIDToSource COL_INLET_TYPE = new CompositeMethodsColumnIDToSource(5, "Method.InletType", "");
 		public static CompositeMethodsColumnIDToSource COL_AUTO_SAMPLER_TYPE = new CompositeMethodsColumnIDToSource(6, "Method.AutosamplerType", "");
 		public static CompositeMethodsColumnIDToSource COL_DETECTOR_TYPE1 = new CompositeMethodsColumnIDToSource(7, "Method.DetectorType1", "");

@@ -24,7 +24,7 @@ namespace CompoundDatabaseClassLibrary
 		}
 		#endregion
 
-		#region Data Recover
+		#region Data Recovery
 		public static List<CompoundTypeIDToSource> ColumnBindings { get { return CompoundTypeDataRow.CompoundTypeIDToSource.ColumnBindings; } }
 		#endregion
 

@@ -78,9 +78,9 @@ namespace CompoundDatabaseClassLibrary
 		{
 			dataEntries = new object[ColumnBindings.Count];
 			int i = 0;
-			foreach (CompoundsInGroupColumnIDToSource CITS in ColumnBindings)
+			foreach (CompoundsInGroupColumnIDToSource binding in ColumnBindings)
 			{
-				dataEntries[i++] = CITS.DEFAULT;
+				dataEntries[i++] = binding.DEFAULT;
 			}
 		}
 

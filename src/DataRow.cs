@@ -127,11 +127,9 @@ namespace CompoundDatabaseClassLibrary
 
 		public string GetColumns()
 		{
-			object value = null;
-
 			// Calls a static GetSqlSelectColumns on the runtime type with no arguments, so each
 			// row type must declare its own parameterless one.
-			value = GetType().InvokeMember("GetSqlSelectColumns", BindingFlags.InvokeMethod, null, value, null);
+			object value = GetType().InvokeMember("GetSqlSelectColumns", BindingFlags.InvokeMethod, null, null, null);
 
 			return value.ToString();
 		}

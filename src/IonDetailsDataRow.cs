@@ -36,7 +36,7 @@ namespace CompoundDatabaseClassLibrary
 		}
 		#endregion
 
-		#region Data Recover
+		#region Data Recovery
 		public static List<IonDetailsIDToSource> ColumnBindings { get { return IonDetailsDataRow.IonDetailsIDToSource.ColumnBindings; } }
 		#endregion
 

@@ -29,12 +29,12 @@ namespace CompoundDatabaseClassLibrary
             {
                 // The cast unboxes the stored object, so the slot must hold a boxed int exactly; a
                 // long or a DBNull in it throws InvalidCastException.
-                return  (int) dataEntries[(int) COL_ACQUISITIONDETAILS_ID.ID];
+                return  (int) dataEntries[COL_ACQUISITIONDETAILS_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_ID.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_ID.ID] = value;
             }
         }
 
@@ -44,12 +44,12 @@ namespace CompoundDatabaseClassLibrary
             {
                 // The slot must hold a boxed float; a double read from the database would fail
                 // this unboxing.
-                return (float) dataEntries[(int) COL_ACQUISITIONDETAILS_PARENTMASS.ID];
+                return (float) dataEntries[COL_ACQUISITIONDETAILS_PARENTMASS.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_PARENTMASS.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_PARENTMASS.ID] = value;
             }
         }
 
@@ -57,12 +57,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (float) dataEntries[(int) COL_ACQUISITIONDETAILS_PRODUCTMASS.ID];
+                return (float) dataEntries[COL_ACQUISITIONDETAILS_PRODUCTMASS.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_PRODUCTMASS.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_PRODUCTMASS.ID] = value;
             }
         }
 
@@ -70,12 +70,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_ACQUISITIONDETAILS_CV.ID];
+                return (int) dataEntries[COL_ACQUISITIONDETAILS_CV.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_CV.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_CV.ID] = value;
             }
         }
 
@@ -83,12 +83,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_ACQUISITIONDETAILS_CE.ID];
+                return (int) dataEntries[COL_ACQUISITIONDETAILS_CE.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_CE.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_CE.ID] = value;
             }
         }
 

@@ -25,12 +25,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_IONDETAILS_ID.ID];
+                return (int) dataEntries[COL_IONDETAILS_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_IONDETAILS_ID.ID] = value;
+                dataEntries[COL_IONDETAILS_ID.ID] = value;
             }
         }
 
@@ -38,12 +38,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_IONMODE_ID.ID];
+                return (int) dataEntries[COL_IONMODE_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_IONMODE_ID.ID] = value;
+                dataEntries[COL_IONMODE_ID.ID] = value;
             }
         }
 
@@ -51,12 +51,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_MODETYPE.ID];
+                return (int) dataEntries[COL_MODETYPE.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_MODETYPE.ID] = value;
+                dataEntries[COL_MODETYPE.ID] = value;
             }
         }
 
@@ -64,12 +64,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_COMPOUND_ID.ID];
+                return (int) dataEntries[COL_COMPOUND_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_COMPOUND_ID.ID] = value;
+                dataEntries[COL_COMPOUND_ID.ID] = value;
             }
         }
 
@@ -84,7 +84,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int)COL_NAME.ID] = value;
+                dataEntries[COL_NAME.ID] = value;
             }
         }
 
@@ -97,7 +97,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int)COL_FORMULA.ID] = value;
+                dataEntries[COL_FORMULA.ID] = value;
             }
         }
 
@@ -113,7 +113,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int)COL_MASS.ID] = value;
+                dataEntries[COL_MASS.ID] = value;
             }
         }
 
@@ -126,7 +126,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int)COL_CAS.ID] = value;
+                dataEntries[COL_CAS.ID] = value;
             }
         }
 
@@ -139,7 +139,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int)COL_INFO.ID] = value;
+                dataEntries[COL_INFO.ID] = value;
             }
         }
 
@@ -152,7 +152,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int)COL_STRUCTURE.ID] = value;
+                dataEntries[COL_STRUCTURE.ID] = value;
             }
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace CompoundDatabaseClassLibrary
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_RT.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_RT.ID] = value;
             }
         }
 
@@ -175,12 +175,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_ACQUISITIONDETAILS_ID.ID];
+                return  (int) dataEntries[COL_ACQUISITIONDETAILS_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_ID.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_ID.ID] = value;
             }
         }
 
@@ -188,12 +188,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (float) dataEntries[(int) COL_ACQUISITIONDETAILS_PRODUCTMASS.ID];
+                return (float) dataEntries[COL_ACQUISITIONDETAILS_PRODUCTMASS.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_PRODUCTMASS.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_PRODUCTMASS.ID] = value;
             }
         }
 
@@ -201,12 +201,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (float) dataEntries[(int) COL_ACQUISITIONDETAILS_PARENTMASS.ID];
+                return (float) dataEntries[COL_ACQUISITIONDETAILS_PARENTMASS.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_PARENTMASS.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_PARENTMASS.ID] = value;
             }
         }
 
@@ -214,12 +214,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_ACQUISITIONDETAILS_CV.ID];
+                return (int) dataEntries[COL_ACQUISITIONDETAILS_CV.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_CV.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_CV.ID] = value;
             }
         }
 
@@ -227,12 +227,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_ACQUISITIONDETAILS_CE.ID];
+                return (int) dataEntries[COL_ACQUISITIONDETAILS_CE.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITIONDETAILS_CE.ID] = value;
+                dataEntries[COL_ACQUISITIONDETAILS_CE.ID] = value;
             }
         }
 

@@ -5,19 +5,19 @@ using System.Collections.Generic;
 namespace CompoundDatabaseClassLibrary
 {
     /// <summary>
-    /// Typed row for a quantitation ion entry. The static members are declared new, so they hide
-    /// the base DataRow versions; callers must go through this type to get these columns.
+    /// Typed row for a quantitation ion entry. Its static GetSqlSelectColumns is declared new, so
+    /// it hides the base DataRow version; callers must go through this type to get these columns.
     /// </summary>
     public class QuanIonDetailsDataRow : DataRow
     {
-        public static new List<QuanIonDetailsIDToSource> ColumnBindings => ColumnIDToSource<QuanIonDetailsIDToSource>.ColumnBindings;
+        public static List<QuanIonDetailsIDToSource> ColumnBindings => ColumnIDToSource<QuanIonDetailsIDToSource>.ColumnBindings;
 
         public static new String GetSqlSelectColumns()
         {
             return GetSqlSelectColumns<QuanIonDetailsIDToSource>();
         }
 
-        public static new String GetOrderBy()
+        public static String GetOrderBy()
         {
             // As in the other rows, the integer ID column sorts as a number.
             return "ORDER BY " + COL_QUANION_DETAILS_ID.SOURCE;
@@ -27,12 +27,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_QUANION_DETAILS_ID.ID];
+                return (int) dataEntries[COL_QUANION_DETAILS_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANION_DETAILS_ID.ID] = value;
+                dataEntries[COL_QUANION_DETAILS_ID.ID] = value;
             }
         }
         
@@ -41,12 +41,12 @@ namespace CompoundDatabaseClassLibrary
             get
             {
                 // The slot must hold a boxed bool. The default false satisfies this on a new row.
-                return  (bool) dataEntries[(int) COL_MAIN.ID];
+                return  (bool) dataEntries[COL_MAIN.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_MAIN.ID] = value;
+                dataEntries[COL_MAIN.ID] = value;
             }
         }
         
@@ -54,12 +54,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (float) dataEntries[(int) COL_RATIO.ID];
+                return  (float) dataEntries[COL_RATIO.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_RATIO.ID] = value;
+                dataEntries[COL_RATIO.ID] = value;
             }
         }
         
@@ -67,12 +67,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (bool) dataEntries[(int) COL_USEINRESPONSE.ID];
+                return (bool) dataEntries[COL_USEINRESPONSE.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_USEINRESPONSE.ID] = value;
+                dataEntries[COL_USEINRESPONSE.ID] = value;
             }
         }
         
@@ -84,12 +84,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_ACQUISITION_DETAILS.ID];
+                return  (int) dataEntries[COL_ACQUISITION_DETAILS.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_ACQUISITION_DETAILS.ID] = value;
+                dataEntries[COL_ACQUISITION_DETAILS.ID] = value;
             }
         }
 

@@ -10,14 +10,14 @@ namespace CompoundDatabaseClassLibrary
     /// </summary>
     public class QuantitationDetailsDataRow : DataRow
     {
-        public static new List<QuantitationColumnIDToSource> ColumnBindings => ColumnIDToSource<QuantitationColumnIDToSource>.ColumnBindings;
+        public static List<QuantitationColumnIDToSource> ColumnBindings => ColumnIDToSource<QuantitationColumnIDToSource>.ColumnBindings;
 
         public static new String GetSqlSelectColumns()
         {
             return GetSqlSelectColumns<QuantitationColumnIDToSource>();
         }
 
-        public static new String GetOrderBy()
+        public static String GetOrderBy()
         {
             // Sorts by the integer ID as a number.
             return "ORDER BY " + COL_QUANTITATIONDETAILS_ID.SOURCE;
@@ -27,12 +27,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return (int) dataEntries[(int) COL_QUANTITATIONDETAILS_ID.ID];
+                return (int) dataEntries[COL_QUANTITATIONDETAILS_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_ID.ID] = value;
             }
         }
 
@@ -40,12 +40,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_METHOD_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_METHOD_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_METHOD_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_METHOD_ID.ID] = value;
             }
         }
 
@@ -53,12 +53,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IONDETAILS_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IONDETAILS_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IONDETAILS_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IONDETAILS_ID.ID] = value;
             }
         }
 
@@ -66,29 +66,28 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_COMPOUNDTYPE_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_COMPOUNDTYPE_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_COMPOUNDTYPE_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_COMPOUNDTYPE_ID.ID] = value;
             }
         }
 
         /// <summary>
-        /// If UseRRT is set, RRT and RRTRefID are presumably what matter, but no code shown here
-        /// enforces that.
+        /// If UseRRT is set, RRT and RRTRefID are what matter; nothing in this class enforces that.
         /// </summary>
         public  bool QuantitationDetails_UseRRT
         {
             get
             {
-                return (bool) dataEntries[(int) COL_QUANTITATIONDETAILS_USE_RRT.ID];
+                return (bool) dataEntries[COL_QUANTITATIONDETAILS_USE_RRT.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_USE_RRT.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_USE_RRT.ID] = value;
             }
         }
 
@@ -96,12 +95,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (float) dataEntries[(int) COL_QUANTITATIONDETAILS_RT.ID];
+                return  (float) dataEntries[COL_QUANTITATIONDETAILS_RT.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_RT.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_RT.ID] = value;
             }
         }
 
@@ -109,12 +108,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (float) dataEntries[(int) COL_QUANTITATIONDETAILS_RRT.ID];
+                return  (float) dataEntries[COL_QUANTITATIONDETAILS_RRT.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_RRT.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_RRT.ID] = value;
             }
         }
 
@@ -122,12 +121,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_RRT_REF_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_RRT_REF_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_RRT_REF_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_RRT_REF_ID.ID] = value;
             }
         }
         
@@ -139,12 +138,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IS1_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IS1_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IS1_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IS1_ID.ID] = value;
             }
         }
         
@@ -152,12 +151,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IS2_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IS2_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IS2_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IS2_ID.ID] = value;
             }
         }
         
@@ -165,12 +164,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IS3_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IS3_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IS3_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IS3_ID.ID] = value;
             }
         }
         
@@ -178,12 +177,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IS4_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IS4_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IS4_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IS4_ID.ID] = value;
             }
         }
         
@@ -191,12 +190,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IS5_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IS5_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IS5_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IS5_ID.ID] = value;
             }
         }
         
@@ -204,12 +203,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_IS6_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_IS6_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_IS6_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_IS6_ID.ID] = value;
             }
         }
         
@@ -217,12 +216,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANTITATIONDETAILS_CAL_REF_ID.ID];
+                return  (int) dataEntries[COL_QUANTITATIONDETAILS_CAL_REF_ID.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_CAL_REF_ID.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_CAL_REF_ID.ID] = value;
             }
         }
 
@@ -233,12 +232,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANIONDETAILS_ID1.ID];
+                return  (int) dataEntries[COL_QUANIONDETAILS_ID1.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANIONDETAILS_ID1.ID] = value;
+                dataEntries[COL_QUANIONDETAILS_ID1.ID] = value;
             }
         }
         
@@ -246,12 +245,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANIONDETAILS_ID2.ID];
+                return  (int) dataEntries[COL_QUANIONDETAILS_ID2.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANIONDETAILS_ID2.ID] = value;
+                dataEntries[COL_QUANIONDETAILS_ID2.ID] = value;
             }
         }
         
@@ -259,12 +258,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANIONDETAILS_ID3.ID];
+                return  (int) dataEntries[COL_QUANIONDETAILS_ID3.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANIONDETAILS_ID3.ID] = value;
+                dataEntries[COL_QUANIONDETAILS_ID3.ID] = value;
             }
         }
         
@@ -272,12 +271,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANIONDETAILS_ID4.ID];
+                return  (int) dataEntries[COL_QUANIONDETAILS_ID4.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANIONDETAILS_ID4.ID] = value;
+                dataEntries[COL_QUANIONDETAILS_ID4.ID] = value;
             }
         }
         
@@ -285,29 +284,25 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (int) dataEntries[(int) COL_QUANIONDETAILS_ID5.ID];
+                return  (int) dataEntries[COL_QUANIONDETAILS_ID5.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANIONDETAILS_ID5.ID] = value;
+                dataEntries[COL_QUANIONDETAILS_ID5.ID] = value;
             }
         }
         
-        /// <summary>
-        /// This property reads the UsePPM column, whose field is named under QUANIONDETAILS
-        /// although the column belongs to this table.
-        /// </summary>
         public bool QuantitationDetails_UsePPM
         {
             get
             {
-                return (bool) dataEntries[(int) COL_QUANIONDETAILS_USEPPM.ID];
+                return (bool) dataEntries[COL_QUANTITATIONDETAILS_USE_PPM.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANIONDETAILS_USEPPM.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_USE_PPM.ID] = value;
             }
         }
 
@@ -319,12 +314,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (float) dataEntries[(int) COL_QUANTITATIONDETAILS_MASS_WINDOW.ID];
+                return  (float) dataEntries[COL_QUANTITATIONDETAILS_MASS_WINDOW.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_MASS_WINDOW.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_MASS_WINDOW.ID] = value;
             }
         }
 
@@ -332,12 +327,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (float) dataEntries[(int) COL_QUANTITATIONDETAILS_ACQUISITION_WINDOW.ID];
+                return  (float) dataEntries[COL_QUANTITATIONDETAILS_ACQUISITION_WINDOW.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_ACQUISITION_WINDOW.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_ACQUISITION_WINDOW.ID] = value;
             }
         }
 
@@ -345,12 +340,12 @@ namespace CompoundDatabaseClassLibrary
         {
             get
             {
-                return  (float) dataEntries[(int) COL_QUANTITATIONDETAILS_INTEGRATION_WINDOW.ID];
+                return  (float) dataEntries[COL_QUANTITATIONDETAILS_INTEGRATION_WINDOW.ID];
             }
 
             set
             {
-                dataEntries[(int) COL_QUANTITATIONDETAILS_INTEGRATION_WINDOW.ID] = value;
+                dataEntries[COL_QUANTITATIONDETAILS_INTEGRATION_WINDOW.ID] = value;
             }
         }
 
@@ -407,7 +402,7 @@ namespace CompoundDatabaseClassLibrary
         public static QuantitationColumnIDToSource COL_QUANIONDETAILS_ID3 = new QuantitationColumnIDToSource(17, "QuanIonDetails3ID", 0);
         public static QuantitationColumnIDToSource COL_QUANIONDETAILS_ID4 = new QuantitationColumnIDToSource(18, "QuanIonDetails4ID", 0);
         public static QuantitationColumnIDToSource COL_QUANIONDETAILS_ID5 = new QuantitationColumnIDToSource(19, "QuanIonDetails5ID", 0);
-        public static QuantitationColumnIDToSource COL_QUANIONDETAILS_USEPPM = new QuantitationColumnIDToSource(20, "UsePPM", false);
+        public static QuantitationColumnIDToSource COL_QUANTITATIONDETAILS_USE_PPM = new QuantitationColumnIDToSource(20, "UsePPM", false);
         public static QuantitationColumnIDToSource COL_QUANTITATIONDETAILS_MASS_WINDOW = new QuantitationColumnIDToSource(21, "MassWindow", 0.0f);
         public static QuantitationColumnIDToSource COL_QUANTITATIONDETAILS_ACQUISITION_WINDOW = new QuantitationColumnIDToSource(22, "AcquisitionWindow", 0.0f);
         public static QuantitationColumnIDToSource COL_QUANTITATIONDETAILS_INTEGRATION_WINDOW = new QuantitationColumnIDToSource(23, "IntegrationWindow", 0.0f);

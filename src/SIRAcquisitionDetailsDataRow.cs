@@ -50,7 +50,7 @@ namespace CompoundDatabaseClassLibrary
 		/// The default must be boxed as a float, because the getter unboxes with (float). A boxed
 		/// int default would make the getter throw InvalidCastException.
 		/// </summary>
-		public static SIRAcquisitionDetailsIDToSource COL_ACQUISITIONDETAILS_MASS = new SIRAcquisitionDetailsIDToSource(1, "Mass", (float)0.0);
+		public static SIRAcquisitionDetailsIDToSource COL_ACQUISITIONDETAILS_MASS = new SIRAcquisitionDetailsIDToSource(1, "Mass", 0.0f);
 		/// <summary>
 		/// The default is an int to match the (int) unboxing in the CV getter.
 		/// </summary>
@@ -82,7 +82,7 @@ namespace CompoundDatabaseClassLibrary
         {
 			// SIR rows have no product mass column, so this always reads 0 and the setter discards
 			// the value.
-			get { return (float)0; }
+			get { return 0; }
 			set { }
 		}
          /// <summary>
@@ -99,7 +99,7 @@ namespace CompoundDatabaseClassLibrary
 		public override int AcquisitionDetails_CE
         {
 			// There is no CE column here, so this always reads 0 and assignments are ignored.
-			get { return (int)0; }
+			get { return 0; }
 			set { }
 		}
         /// <summary>

@@ -35,8 +35,8 @@ namespace CompoundDatabaseClassLibrary
 		/// <summary>
 		/// The default is boxed as a float, because the RT getter unboxes with (float).
 		/// </summary>
-		public static SIRIonDetailsColumnIDToSource COL_QUANTITATIONDETAILS_RT = new SIRIonDetailsColumnIDToSource(11, "QuantitationDetails.RT", (float)0.0);
-		public static SIRIonDetailsColumnIDToSource COL_ACQUISITIONDETAILS_PARENTMASS = new SIRIonDetailsColumnIDToSource(12, "SirAcquisitionDetails.Mass", (float)0.0);
+		public static SIRIonDetailsColumnIDToSource COL_QUANTITATIONDETAILS_RT = new SIRIonDetailsColumnIDToSource(11, "QuantitationDetails.RT", 0.0f);
+		public static SIRIonDetailsColumnIDToSource COL_ACQUISITIONDETAILS_PARENTMASS = new SIRIonDetailsColumnIDToSource(12, "SirAcquisitionDetails.Mass", 0.0f);
 		/// <summary>
 		/// The default is an int to match the (int) unboxing in the CV getter.
 		/// </summary>
@@ -142,7 +142,7 @@ namespace CompoundDatabaseClassLibrary
 		public override float AcquisitionDetails_ProductMass
         {
 			// SIR has no product mass, so this is fixed at -1 and the setter discards values.
-			get { return (float)-1; }
+			get { return -1; }
 			set { }
 		}
          /// <summary>
@@ -159,7 +159,7 @@ namespace CompoundDatabaseClassLibrary
 		public override int AcquisitionDetails_CE
         {
 			// CE is fixed at -1 here, while the SIR acquisition row returns 0.
-			get { return (int)-1; }
+			get { return -1; }
 			set { }
 		}
         /// <summary>

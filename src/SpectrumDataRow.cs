@@ -14,10 +14,7 @@ namespace CompoundDatabaseClassLibrary
 
 		#region Columns
 		public static SpectrumIDToSource COL_ID = new SpectrumIDToSource(0, "SpectrumID", 0);
-		/// <summary>
-		/// Despite its name, this column holds the spectrum text, not an id.
-		/// </summary>
-		public static SpectrumIDToSource COL_SPECTRUM_ID = new SpectrumIDToSource(1, "Spectrum", "");
+		public static SpectrumIDToSource COL_SPECTRUM = new SpectrumIDToSource(1, "Spectrum", "");
 		#endregion
 
 		#region Column Data Type
@@ -59,21 +56,21 @@ namespace CompoundDatabaseClassLibrary
 				// read.
 				if (spectrum == null)
 				{
-					spectrum = MZArray.ArrayFromString(dataEntries[COL_SPECTRUM_ID.ID] as string);
+					spectrum = MZArray.ArrayFromString(dataEntries[COL_SPECTRUM.ID] as string);
 				}
 				return spectrum;
 			}
 			set
 			{
 				spectrum = value;
-				dataEntries[COL_SPECTRUM_ID.ID] = MZArray.StringFromArray(value);
+				dataEntries[COL_SPECTRUM.ID] = MZArray.StringFromArray(value);
 			}
 		}
 		public string SpectrumString
 		{
 			get
 			{
-				return dataEntries[COL_SPECTRUM_ID.ID] as string;
+				return dataEntries[COL_SPECTRUM.ID] as string;
 			}
 			set
 			{
@@ -81,11 +78,11 @@ namespace CompoundDatabaseClassLibrary
 				// column ends up null, not its default empty string.
 				if (value == null || value.Length == 0)
 				{
-					dataEntries[COL_SPECTRUM_ID.ID] = null;
+					dataEntries[COL_SPECTRUM.ID] = null;
 					spectrum = null;
 					return;
 				}
-				dataEntries[COL_SPECTRUM_ID.ID] = value;
+				dataEntries[COL_SPECTRUM.ID] = value;
 				spectrum = MZArray.ArrayFromString(value);
 			}
 		}

@@ -15,7 +15,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         public AggregateDataset Parent { get { return parent; } set { parent = value; } }
         #endregion
 
-        #region Constructop
+        #region Constructor
         public AggregateDataRow(DataRow masterRow, AggregateDataset parentDS)
         {
             this.MasterRow = masterRow;

@@ -19,16 +19,16 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
             int compoundID = (MasterRow as CompoundDataRow).CompoundID;
 
-            CompoundAggregateDataset cadgs = (Parent as CompoundAggregateDataset);
+            CompoundAggregateDataset aggregateDataset = (Parent as CompoundAggregateDataset);
 
             // A compound with no entry in the lookup simply has no groups.
-            if (cadgs.CompoundsInGroupsDS.CompoundsLookup.ContainsKey(compoundID))
+            if (aggregateDataset.CompoundsInGroupsDS.CompoundsLookup.ContainsKey(compoundID))
             {
-                foreach (int lk in cadgs.CompoundsInGroupsDS.CompoundsLookup[compoundID])
+                foreach (int groupID in aggregateDataset.CompoundsInGroupsDS.CompoundsLookup[compoundID])
                 {
                     // Each group ID from the lookup must exist in GroupsDS, or the indexer can
                     // fail.
-                    groups.Add(cadgs.GroupsDS[lk]);
+                    groups.Add(aggregateDataset.GroupsDS[groupID]);
                 }
             }
         }
@@ -39,8 +39,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compound", "CompoundID");
-                return (int)value;
+                return (int)GetValue("Compound", "CompoundID");
             }
         }
 
@@ -48,8 +47,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compound", "Name");
-                return (string)value;
+                return (string)GetValue("Compound", "Name");
             }
         }
 
@@ -58,8 +56,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
             get
             {
                 // ToString without a null check: a null Mass throws.
-                string value = GetValue("Compound", "Mass").ToString();
-                return value;
+                return GetValue("Compound", "Mass").ToString();
             }
         }
 
@@ -67,8 +64,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compound", "Formula");
-                return (string)value;
+                return (string)GetValue("Compound", "Formula");
             }
         }
 
@@ -76,8 +72,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                string value = (string)GetValue("Compound", "CAS");
-                return value;
+                return (string)GetValue("Compound", "CAS");
             }
         }
 
@@ -85,8 +80,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compound", "Info");
-                return (string)value;
+                return (string)GetValue("Compound", "Info");
             }
         }
 

@@ -18,29 +18,29 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
             int compoundID = (MasterRow as CompoundsRow).CompoundID;
 
-            CompoundsAggregateDataset cads = (Parent as CompoundsAggregateDataset);
+            CompoundsAggregateDataset aggregateDataset = (Parent as CompoundsAggregateDataset);
 
-            if (cads.CompoundsInGroupsDS.CompoundsLookup.ContainsKey(compoundID))
+            if (aggregateDataset.CompoundsInGroupsDS.CompoundsLookup.ContainsKey(compoundID))
             {
-                foreach (int lk in cads.CompoundsInGroupsDS.CompoundsLookup[compoundID])
+                foreach (int groupID in aggregateDataset.CompoundsInGroupsDS.CompoundsLookup[compoundID])
                 {
-                    groups.Add(cads.GroupsDS[lk]);
+                    groups.Add(aggregateDataset.GroupsDS[groupID]);
                 }
             }
 
             {
-                int ionModeID = (MasterRow as CompoundsRow).IonDetailsID;
+                int ionDetailsID = (MasterRow as CompoundsRow).IonDetailsID;
 
                 analyses = new List<DataRow>();
 
-                if (cads.CompoundsInAnalysisDS.IonDetailsLookup.ContainsKey(ionModeID))
+                if (aggregateDataset.CompoundsInAnalysisDS.IonDetailsLookup.ContainsKey(ionDetailsID))
                 {
-                    foreach (int lk in cads.CompoundsInAnalysisDS.IonDetailsLookup[ionModeID])
+                    foreach (int analysisID in aggregateDataset.CompoundsInAnalysisDS.IonDetailsLookup[ionDetailsID])
                     {
                         // Analysis IDs that are not in AnalysesDS are skipped instead of throwing,
                         // unlike group IDs.
-                        if(cads.AnalysesDS.Dic.ContainsKey(lk))
-                            analyses.Add(cads.AnalysesDS[lk]);
+                        if(aggregateDataset.AnalysesDS.Dic.ContainsKey(analysisID))
+                            analyses.Add(aggregateDataset.AnalysesDS[analysisID]);
                     }
                 }
             }
@@ -51,8 +51,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compounds", "IonDetailsID");
-                return (int)value;
+                return (int)GetValue("Compounds", "IonDetailsID");
             }
         }
 
@@ -60,8 +59,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compounds", "CompoundID");
-                return (int)value;
+                return (int)GetValue("Compounds", "CompoundID");
             }
         }
 
@@ -69,8 +67,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compounds", "Name");
-                return (string)value;
+                return (string)GetValue("Compounds", "Name");
             }
         }
 
@@ -78,8 +75,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                string value = GetValue("Compounds", "Mass").ToString();
-                return value;
+                return GetValue("Compounds", "Mass").ToString();
             }
         }
 
@@ -87,8 +83,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compounds", "Formula");
-                return (string)value;
+                return (string)GetValue("Compounds", "Formula");
             }
         }
 
@@ -96,8 +91,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                string value = (string)GetValue("Compounds", "CAS");
-                return value;
+                return (string)GetValue("Compounds", "CAS");
             }
         }
 
@@ -105,8 +99,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compounds", "Info");
-                return (string)value;
+                return (string)GetValue("Compounds", "Info");
             }
         }
 
@@ -154,8 +147,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         {
             get
             {
-                object value = GetValue("Compounds", "IonMode");
-                return (string)value;
+                return (string)GetValue("Compounds", "IonMode");
             }
         }
 
