@@ -60,9 +60,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, AnalysesDataRow.GetSqlSelectColumns(), GetFilter(), AnalysesDataRow.GetOrderBy());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         protected string GetAlternativeSql()

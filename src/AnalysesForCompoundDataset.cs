@@ -35,11 +35,10 @@ namespace CompoundDatabaseClassLibrary
         /// </summary>
         protected override string GetSql()
         {
-            string sql = "SELECT CompoundsInAnalysis.CompoundsInAnalysisID, Analysis.AnalysisID, Analysis.Name, Analysis.MethodID " +
+            return "SELECT CompoundsInAnalysis.CompoundsInAnalysisID, Analysis.AnalysisID, Analysis.Name, Analysis.MethodID " +
                         " FROM CompoundsInAnalysis INNER JOIN IonDetails ON CompoundsInAnalysis.IonDetailsID = IonDetails.IonDetailsID " +
                         " INNER JOIN Analysis ON CompoundsInAnalysis.AnalysisID = Analysis.AnalysisID WHERE (IonDetails.CompoundID = " + compoundID.ToString() + " " +
                         "AND IonDetails.Type = " + ((int)optionsMode).ToString() + ") GROUP BY Analysis.AnalysisID";
-            return sql;
         }
 
         public override DataRow CreateItem()

@@ -50,9 +50,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, CompositeDataRowMRM.GetSqlSelectColumns());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         public override DataRow CreateItem()

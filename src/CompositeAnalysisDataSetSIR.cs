@@ -43,9 +43,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, CompositeDataRowSIR.GetSqlSelectColumns());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         public override DataRow CreateItem()

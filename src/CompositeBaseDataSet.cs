@@ -37,8 +37,7 @@ namespace CompoundDatabaseClassLibrary
             CompositeBaseDataRow compositeRow = row as CompositeBaseDataRow;
             if (compositeRow != null)
             {
-                // The QuantitationDetails_ID value is cast to int, so the value must not be null.
-                int quanID = (int)compositeRow.QuantitationDetails_ID;
+                int quanID = compositeRow.QuantitationDetails_ID;
                 if (quanID == 0)
                     return;    // skip ions without an associated quan mass.
                 // When quantitation IDs repeat, only the first row added is kept, and later rows

@@ -36,9 +36,7 @@ namespace CompoundDatabaseClassLibrary
 
             StringBuilder sqlBuilder = new StringBuilder();
             sqlBuilder.AppendFormat(sqlStmt, CompositeDataRowSIR.GetSqlSelectColumns());
-            string sqlString = sqlBuilder.ToString();
-
-            return sqlString;
+            return sqlBuilder.ToString();
         }
 
         public override DataRow CreateItem()

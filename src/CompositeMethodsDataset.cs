@@ -32,8 +32,7 @@ namespace CompoundDatabaseClassLibrary
             StringBuilder sqlBuilder = new StringBuilder();
             sqlBuilder.AppendFormat(sqlStmt, CompositeMethodsDataRow.GetSqlSelectColumns(), GetFilter(), 
                 CompositeMethodsDataRow.GetOrderBy());
-            string sqlString = sqlBuilder.ToString();
-            return sqlString;
+            return sqlBuilder.ToString();
         }
 
         /// <summary>

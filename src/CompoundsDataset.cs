@@ -8,7 +8,7 @@ namespace CompoundDatabaseClassLibrary
     public class CompoundsDataset : DataSet
     {
         private CompoundDatabase.TransMode tMode;
-        private List<int> ionDetails;
+        private List<int> ionDetailIDs;
         private int compoundID = -1;
 
         public CompoundsDataset()
@@ -21,7 +21,7 @@ namespace CompoundDatabaseClassLibrary
 
         public CompoundsDataset(List<int> ionDetailIDs)
         {
-            ionDetails = ionDetailIDs;
+            this.ionDetailIDs = ionDetailIDs;
         }
 
         /// <summary>
@@ -82,8 +82,8 @@ namespace CompoundDatabaseClassLibrary
 
                 // An ID list that is null or empty adds no condition, so all compounds matching
                 // the other filters are returned.
-                if (ionDetails != null && ionDetails.Count > 0)
-                    sql += "AND " + GetIDFilter("IonDetailsID", ionDetails);
+                if (ionDetailIDs != null && ionDetailIDs.Count > 0)
+                    sql += "AND " + GetIDFilter("IonDetailsID", ionDetailIDs);
 
                 // Ordering uses UPPER so names sort without regard to case, and each compound's
                 // rows are then ordered by ion mode.
@@ -107,8 +107,8 @@ namespace CompoundDatabaseClassLibrary
             if (compoundID != -1)
                 sql += "AND Compound.CompoundID = " + compoundID.ToString() + " ";
 
-            if (ionDetails != null && ionDetails.Count > 0)
-                sql += "AND " + GetIDFilter("IonDetailsID", ionDetails);
+            if (ionDetailIDs != null && ionDetailIDs.Count > 0)
+                sql += "AND " + GetIDFilter("IonDetailsID", ionDetailIDs);
 
             sql += "ORDER BY UPPER(Compound.Name), IonDetails.IonModeID";
 
@@ -147,12 +147,12 @@ namespace CompoundDatabaseClassLibrary
 
             // If tMode sets none of the checked flags, ionTypes stays empty, and the filter is
             // built from an empty list.
-            string index = GetIDFilter("IonDetails.Type", ionTypes);
+            string typeFilter = GetIDFilter("IonDetails.Type", ionTypes);
 
             StringBuilder sqlBuilder = new StringBuilder();
             // The type filter fills the {0} slot, which sits before the compound, ID and ORDER BY
             // clauses added above.
-            sqlBuilder.AppendFormat(sql, index);
+            sqlBuilder.AppendFormat(sql, typeFilter);
 
 
             return sqlBuilder.ToString();

@@ -62,8 +62,7 @@ namespace CompoundDatabaseClassLibrary
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder();
             sqlBuilder.AppendFormat(sqlStmt, CompoundsInGroupDataRow.GetSqlSelectColumns(), GetFilter(),
                 CompoundsInGroupDataRow.GetOrderBy());
-            string sqlString = sqlBuilder.ToString();
-            return sqlString;
+            return sqlBuilder.ToString();
         }
 
         /// <summary>

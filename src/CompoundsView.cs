@@ -14,14 +14,10 @@ namespace CompoundDatabaseClassLibrary
         
         protected override string GetSQL()
         {
-            string strSQL;
-
-            strSQL = "SELECT Compound."
+            return "SELECT Compound."
                 + "*, CompoundsInGroup.CompoundsInGroupID AS CompoundsInGroupsID, GroupID "
                 + "FROM CompoundsInGroup INNER JOIN "
                 + "Compound ON CompoundsInGroup.CompoundID = Compound.CompoundID";
-
-            return strSQL;
         }
     }
 }

@@ -237,7 +237,7 @@ namespace CompoundDatabaseClassLibrary
             {
                 ColumnIDToSource<T> column = id_src as ColumnIDToSource<T>;
                 if (column != null)
-                    result += ((ColumnIDToSource<T>)column).SOURCE + ", ";
+                    result += column.SOURCE + ", ";
             }
             // Removes the trailing ", ". With no bindings the result is "*".
             if (result.Length >= 2)

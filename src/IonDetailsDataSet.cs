@@ -76,8 +76,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, IonDetailsDataRow.GetSqlSelectColumns(), GetFilter(), IonDetailsDataRow.GetOrderBy());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-            return sSql;
+            return builder.ToString();
         }
 
         protected string GetFilter()
@@ -104,7 +103,6 @@ namespace CompoundDatabaseClassLibrary
                 {
                     strFilter += "WHERE ";
                 }
-                // Spacing
                 strFilter += "IonDetails.Type = " + transModeType.GetHashCode() + " ";
             }
 
@@ -119,7 +117,6 @@ namespace CompoundDatabaseClassLibrary
                 {
                     strFilter += "WHERE ";
                 }
-                // Spacing
 
                 strFilter += "CompoundID = " + compoundID.ToString() + " ";
             }

@@ -36,8 +36,7 @@ namespace CompoundDatabaseClassLibrary
             string sqlStmt = "SELECT {0} FROM MRMAcquisitionDetails {1} {2}";
             StringBuilder sqlBuilder = new StringBuilder();
             sqlBuilder.AppendFormat(sqlStmt, MRMAcquisitionDetailsDataRow.GetSqlSelectColumns(), GetFilter(), MRMAcquisitionDetailsDataRow.GetOrderBy());
-            string sqlString = sqlBuilder.ToString();
-            return sqlString;
+            return sqlBuilder.ToString();
         }
 
         public override DataRow CreateItem()

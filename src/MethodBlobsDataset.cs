@@ -29,9 +29,9 @@ namespace CompoundDatabaseClassLibrary
         {
         }
 
-        public MethodBlobsDataset(int methid)
+        public MethodBlobsDataset(int methodID)
         {
-            methodID = methid;
+            this.methodID = methodID;
         }
 
         public MethodBlobsDataset(List<int> methodIDs)
@@ -58,9 +58,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, MethodBlobsDataRow.GetSqlSelectColumns(), GetFilter(), MethodBlobsDataRow.GetOrderBy());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         protected string GetFilter()

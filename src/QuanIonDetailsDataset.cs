@@ -46,9 +46,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, QuanIonDetailsDataRow.GetSqlSelectColumns(), GetFilter(), QuanIonDetailsDataRow.GetOrderBy());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         protected string GetFilter()

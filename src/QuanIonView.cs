@@ -15,17 +15,13 @@ namespace CompoundDatabaseClassLibrary
 
         protected override string GetSQL()
         {
-            string strSQL;
-
-            strSQL = "SELECT QuantitationDetails.*, QuanIonDetails.QuanIonDetailsID AS QuanIonDetailsID, "
+            return "SELECT QuantitationDetails.*, QuanIonDetails.QuanIonDetailsID AS QuanIonDetailsID, "
                 + "QuanIonDetails.Main AS Main, QuanIonDetails.UseInResponse AS UseInResponse, "
                 + "QuanIonDetails.Ratio AS Ratio, QuanIonDetails.AcquisitionDetailsID AS AcquisitionDetailsID "
                 + "FROM QuanIonDetails INNER JOIN "
                 + "QuantitationDetails ON (QuanIonDetails.QuanIonDetailsID IN (QuantitationDetails.QuanIonDetails5ID, QuantitationDetails.QuanIonDetails4ID, "
                 + "QuantitationDetails.QuanIonDetails3ID, QuantitationDetails.QuanIonDetails2ID, QuantitationDetails.QuanIonDetails1ID)) "
                 + "ORDER BY QuantitationDetails.IonDetailsID";
-
-            return strSQL;
         }
     }
 }

@@ -45,9 +45,7 @@ namespace CompoundDatabaseClassLibrary
 
 			// A single ID set through the constructor takes precedence; the ID lists are used only
 			// when it is -1.
-			int overRidingFilter = iQuantitationDetailsID;
-
-			if(overRidingFilter != -1)
+			if(iQuantitationDetailsID != -1)
 			{
 				// If we are overriding it, just get that analyte
 				sWhere += "WHERE QuantitationDetails.QuantitationDetailsID = " + iQuantitationDetailsID + " ";

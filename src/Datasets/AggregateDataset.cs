@@ -102,7 +102,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         /// </summary>
         class FieldFinder
         {
-            public delegate object GetValue(int rowIdx);
+            public delegate object GetValue(int rowKey);
 
             int colID;
             DatasetInfo dsInfo;
@@ -120,8 +120,8 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
                 // The key must exist in the dataset's Dic, otherwise the indexer throws
                 // KeyNotFoundException, which GetFieldValue swallows and turns into null.
-                finder = (int idx) => {
-                    DataRow dataRow = dsInfo.ds.Dic[idx];
+                finder = (int rowKey) => {
+                    DataRow dataRow = dsInfo.ds.Dic[rowKey];
                     return dataRow.GetValue(colID);
                 };
             }
@@ -166,7 +166,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
 			// these are the colummns that the filter can see i.e. not the 'hidden' primary keys etc
             foreach (T cb in ColumnIDToSource<T>.ColumnBindings)
             {
-                ColumnIDToSource<T> bindedColumn = (ColumnIDToSource<T>)cb;
+                ColumnIDToSource<T> bindedColumn = cb;
                 di.Fields.Add(bindedColumn.SOURCE);
             }
 
@@ -177,7 +177,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
                 foreach (T cb in ColumnIDToSource<T>.ColumnBindings)
                 {
-                    ColumnIDToSource<T> bindedColumn = (ColumnIDToSource<T>)cb;
+                    ColumnIDToSource<T> bindedColumn = cb;
                     if (bindedColumn.SOURCE == field)
                     {
                         fieldIndex = bindedColumn.ID;
@@ -206,7 +206,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
                 foreach (T cb in ColumnIDToSource<T>.ColumnBindings)
                 {
-                    ColumnIDToSource<T> bindedColumn = (ColumnIDToSource<T>)cb;
+                    ColumnIDToSource<T> bindedColumn = cb;
                     if (bindedColumn.SOURCE == field)
                     {
                         fieldIndex = bindedColumn.ID;
@@ -225,7 +225,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
 
             foreach (T cb in ColumnIDToSource<T>.ColumnBindings)
             {
-                ColumnIDToSource<T> bindedColumn = (ColumnIDToSource<T>)cb;
+                ColumnIDToSource<T> bindedColumn = cb;
                 FieldFinder finder = new FieldFinder(di, bindedColumn.ID);
                 // Two bindings with the same SOURCE in one dataset would throw here, after the
                 // dataset was already added to datasets.
@@ -245,10 +245,10 @@ namespace CompoundDatabaseClassLibrary.Datasets
         /// Rows found in this list are hidden both when filtering and when the collection is
         /// restored.
         /// </summary>
-        public void SetExceptionsList<T>(ObservableCollection<T> excepionsList)
+        public void SetExceptionsList<T>(ObservableCollection<T> exceptionsList)
             where T : AggregateDataRow
         {
-            exceptions = excepionsList;
+            exceptions = exceptionsList;
         }
 
         /// <summary>
@@ -328,10 +328,10 @@ namespace CompoundDatabaseClassLibrary.Datasets
             string dataset;
             string field;
 
-            public Filter(string vn, string ds, string field, bool primary)
+            public Filter(string visibleName, string dataset, string field, bool primary)
             {
-                VisibleName = vn;
-                Dataset = ds;
+                VisibleName = visibleName;
+                Dataset = dataset;
                 Field = field;
                 isPrimary = primary;
             }
@@ -396,12 +396,8 @@ namespace CompoundDatabaseClassLibrary.Datasets
         /// <returns></returns>
         public List<DataRow> Find(string dataset, string field, object value)
         {
-            List<DataRow> rows;
-
             DatasetInfo di = datasets[dataset];
-            rows = di.Find(field, value);
-
-            return rows;
+            return di.Find(field, value);
         }
 
 
@@ -427,14 +423,14 @@ namespace CompoundDatabaseClassLibrary.Datasets
         /// Returns null when no finder is registered for "dataset.field" or when the row key is
         /// absent.
         /// </summary>
-        public object GetFieldValue(string dataset, string field, int rowIndex)
+        public object GetFieldValue(string dataset, string field, int rowKey)
         {
             object value = null;
 
             try
             {
                 FieldFinder finder = values[dataset + "." + field];
-                value = finder.Finder(rowIndex);
+                value = finder.Finder(rowKey);
             }
             catch (KeyNotFoundException)
             {
@@ -558,7 +554,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
         /// </summary>
         private void RunFilter(List<FilterArgs> filters)
         {
-            char seperatorSearchChar = ',';
+            char separatorSearchChar = ',';
 
             NotificationsDisabled = true;
             // An empty filter list means show everything except the excepted rows.
@@ -587,12 +583,12 @@ namespace CompoundDatabaseClassLibrary.Datasets
                             if (StringUtils.ContainsUnquoted(filter.value.ToString(), ","))
                             {
                                 filter.operation |= FilterArgs.Operation.Or;
-                                seperatorSearchChar = ',';
+                                separatorSearchChar = ',';
                             }
                             else if (StringUtils.ContainsUnquoted(filter.value.ToString(), " "))
                             {
                                 filter.operation |= FilterArgs.Operation.And;
-                                seperatorSearchChar = ' ';
+                                separatorSearchChar = ' ';
                             }
                         }
 
@@ -631,16 +627,16 @@ namespace CompoundDatabaseClassLibrary.Datasets
                                     ((filter.operation & FilterArgs.Operation.And) > 0))
                                 {
                                     string filterString = filter.value.ToString();
-                                    string[] tokens = StringUtils.TokeniseUnquoted(filterString, seperatorSearchChar);
+                                    string[] tokens = StringUtils.TokeniseUnquoted(filterString, separatorSearchChar);
                                     foreach (string token in tokens)
                                     {
                                         string tok = token.Trim();
                                         if (tok.Length > 0)
                                         {
                                             if ((filter.operation & FilterArgs.Operation.And) > 0)
-                                                containsString &= value.ToString().ToLower().Trim().Contains(tok.ToString().ToLower().Trim());
+                                                containsString &= value.ToString().ToLower().Trim().Contains(tok.ToLower().Trim());
                                             else
-                                                containsString |= value.ToString().ToLower().Trim().Contains(tok.ToString().ToLower().Trim());
+                                                containsString |= value.ToString().ToLower().Trim().Contains(tok.ToLower().Trim());
                                         }
 
                                         // Under Or the loop stops at the first term that matches.
@@ -696,7 +692,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
                                 ((filter.operation & FilterArgs.Operation.And) > 0))
                             {
                                 string filterString = filter.value.ToString();
-                                string[] tokens = StringUtils.TokeniseUnquoted(filterString, seperatorSearchChar);
+                                string[] tokens = StringUtils.TokeniseUnquoted(filterString, separatorSearchChar);
                                 foreach (string token in tokens)
                                 {
                                     string tok = token.Trim();

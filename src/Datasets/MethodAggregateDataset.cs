@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace CompoundDatabaseClassLibrary.Datasets
 {
     /// <summary>
-    /// In-memory representation of the methods database.
+    /// One method of a MethodAggregateDataset, with its blob rows.
     /// </summary>
     public class MethodAggregateDataRow : AggregateDataRow
     {
@@ -54,7 +54,7 @@ namespace CompoundDatabaseClassLibrary.Datasets
                 if (value.Length == 0)
                     return "";
 
-                bool found = false;
+                bool noLineBreakLeft = false;
                 // Each pass removes at most one line break and then starts scanning again from the
                 // start. The loop ends after a full scan reaches the last character without
                 // finding one, or when nothing is left.
@@ -68,10 +68,10 @@ namespace CompoundDatabaseClassLibrary.Datasets
                             break;
                         }
                         else if (i == value.Length - 1)
-                            found = true;
+                            noLineBreakLeft = true;
                     }
                 }
-                while (!found && value.Length > 0);
+                while (!noLineBreakLeft && value.Length > 0);
                 return value;
             }
         }

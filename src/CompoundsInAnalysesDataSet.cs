@@ -67,9 +67,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, CompoundsInAnalysesDataRow.GetSqlSelectColumns(), GetFilter(), CompoundsInAnalysesDataRow.GetOrderBy());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         protected string GetFilter()

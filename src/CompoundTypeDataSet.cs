@@ -54,9 +54,7 @@ namespace CompoundDatabaseClassLibrary
             builder.AppendFormat(strSql, CompoundTypeDataRow.GetSqlSelectColumns(), GetFilter(), CompoundTypeDataRow.GetOrderBy());
             // Insert our Select Columns
 
-            string sSql = builder.ToString();
-
-            return sSql;
+            return builder.ToString();
         }
 
         protected string GetFilter()
