@@ -30,8 +30,8 @@ namespace CompoundDatabaseClassLibrary
 
         public AcquisitionTablesActionData AcquisitionTablesActionData
         {
-            get { return aqcquisitionTablesActionData; }
-            set { aqcquisitionTablesActionData = value; }
+            get { return acquisitionTablesActionData; }
+            set { acquisitionTablesActionData = value; }
         }
 
         public CompoundTablesActionData CompoundTablesActionData
@@ -317,7 +317,7 @@ namespace CompoundDatabaseClassLibrary
         private AnalysisTablesActionData analysisTablesActionData = new AnalysisTablesActionData();
         private ChromatographyTablesActionData chromatographyTablesActionData = new ChromatographyTablesActionData();
         private QuantitationTablesActionData quantitationTablesActionData = new QuantitationTablesActionData();
-        private AcquisitionTablesActionData aqcquisitionTablesActionData = new AcquisitionTablesActionData();
+        private AcquisitionTablesActionData acquisitionTablesActionData = new AcquisitionTablesActionData();
         private CompoundTablesActionData compoundTablesActionData = new CompoundTablesActionData();
 
         public ActionDataManager(CompoundDatabase db)
@@ -354,7 +354,7 @@ namespace CompoundDatabaseClassLibrary
             analysisTablesActionData.CleanUp();
             chromatographyTablesActionData.CleanUp();
             quantitationTablesActionData.CleanUp();
-            aqcquisitionTablesActionData.CleanUp();
+            acquisitionTablesActionData.CleanUp();
             compoundTablesActionData.CleanUp();
         }
 
@@ -363,7 +363,7 @@ namespace CompoundDatabaseClassLibrary
             analysisTablesActionData.Show("Analysis Tables", detailed);
             chromatographyTablesActionData.Show("Chromatography Tables", detailed);
             quantitationTablesActionData.Show("Quantitation Tables", detailed);
-            aqcquisitionTablesActionData.Show("Acquisition Tables", detailed);
+            acquisitionTablesActionData.Show("Acquisition Tables", detailed);
             compoundTablesActionData.Show("Compound Tables", detailed);
         }
     }

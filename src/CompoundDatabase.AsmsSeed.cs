@@ -230,7 +230,7 @@ namespace CompoundDatabaseClassLibrary
                     // The first transition is always the main quan ion; the second, when present,
                     // is a qualifier with the same ratio of 1.
                     quanIon1.Data[QuanIonDetailsAction.DatabaseTableFields.Main] = true;
-                    quanIon1.Data[QuanIonDetailsAction.DatabaseTableFields.Ratio] = (double)1; 
+                    quanIon1.Data[QuanIonDetailsAction.DatabaseTableFields.Ratio] = 1.0; 
                     quanIon1.Data[QuanIonDetailsAction.DatabaseTableFields.UseInResponse] = true;
                     quanIon1.Data[QuanIonDetailsAction.DatabaseTableFields.AcquisitionDetailsID] = acqID1;
                 }
@@ -243,7 +243,7 @@ namespace CompoundDatabaseClassLibrary
                 {
                     quanIon2 = updater.ActionsFactory.CreateQuanIonDetailsInsertAction();
                     quanIon2.Data[QuanIonDetailsAction.DatabaseTableFields.Main] = false;
-                    quanIon2.Data[QuanIonDetailsAction.DatabaseTableFields.Ratio] = (double)1; 
+                    quanIon2.Data[QuanIonDetailsAction.DatabaseTableFields.Ratio] = 1.0; 
                     quanIon2.Data[QuanIonDetailsAction.DatabaseTableFields.UseInResponse] = true;
                     quanIon2.Data[QuanIonDetailsAction.DatabaseTableFields.AcquisitionDetailsID] = acqID2;
                 }
@@ -255,22 +255,22 @@ namespace CompoundDatabaseClassLibrary
             qd.Data[QuantitationDetailsAction.DatabaseTableFields.IonDetailsID] = id;
             // Zero is used as the empty value for the reference, internal standard and calibration
             // IDs, and RRT is off, so quantitation uses the absolute RT.
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.CompoundTypeID] = (int)0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.CompoundTypeID] = 0;
             qd.Data[QuantitationDetailsAction.DatabaseTableFields.UseRRT] = false;
             qd.Data[QuantitationDetailsAction.DatabaseTableFields.RT] = rt;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.RRT] = (float)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.RRTRefID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS1ID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS2ID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS3ID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS4ID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS5ID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS6ID] = (int)0;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.CalRefID] = (int)0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.RRT] = 0f;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.RRTRefID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS1ID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS2ID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS3ID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS4ID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS5ID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.IS6ID] = 0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.CalRefID] = 0;
             qd.Data[QuantitationDetailsAction.DatabaseTableFields.QuanIonDetails1ID] = quanIon1;
             qd.Data[QuantitationDetailsAction.DatabaseTableFields.QuanIonDetails2ID] = quanIon2;
             qd.Data[QuantitationDetailsAction.DatabaseTableFields.UsePPM] = false;
-            qd.Data[QuantitationDetailsAction.DatabaseTableFields.MassWindow] = (float)0;
+            qd.Data[QuantitationDetailsAction.DatabaseTableFields.MassWindow] = 0f;
 
             // Create the compoundsinanalysis
             if (rt > 0)

@@ -155,7 +155,7 @@ namespace CompoundDatabaseClassLibrary
             this.db.Execute(this.lockTable.InsertionSQLJustValues(new object[] { false, false }));
             // Default ion modes
             if (this.ionModeTable.ReadEntireTable(this.db) && this.ionModeTable.Results != null &&
-                    (int)((object[,])this.ionModeTable.Results).GetLength(0) == 0)
+                    ((object[,])this.ionModeTable.Results).GetLength(0) == 0)
             {
                 this.AddIonModesToDatabase();
             }
@@ -206,20 +206,20 @@ namespace CompoundDatabaseClassLibrary
                 if (ionModeNameToIDMap.TryGetValue(modeName, out modeID))
                 {
                     int index = 1;
-                    string[] compatabilities = e.Current.Value;
-                    foreach (string compatibility in compatabilities)
+                    string[] compatibilities = e.Current.Value;
+                    foreach (string compatibility in compatibilities)
                     {
-                        int compatabilityID;
+                        int compatibilityID;
                         // The index moves on only when a compatible mode's ID is found. Slots
                         // therefore fill MixesWith1, 2, 3 and so on without gaps, and names that
                         // did not resolve are skipped. API_POS, with five compatible modes, fills
                         // MixesWith1 to MixesWith5.
                         if (ionModeNameToIDMap.TryGetValue(compatibility,
-                                out compatabilityID) && (index <= 9))
+                                out compatibilityID) && (index <= MAX_MIXES_WITH))
                         {
                             this.db.Execute(this.ionModeTable.UpdateSQL(
                                 modeID, new object[] { "MixesWith" + index,
-                                    compatabilityID }));
+                                    compatibilityID }));
                             index++;
                         }
                     }

@@ -100,7 +100,7 @@ namespace CompoundDatabaseClassLibrary
             sb = new System.Text.StringBuilder();
             sb.AppendFormat("C{0}O{1}H{2}", GetRandomInt(rand, 2, 12), GetRandomInt(rand, 2, 5),
                 GetRandomInt(rand, 2, 26));
-            string sInchi = sb.ToString();
+            string sFormula = sb.ToString();
 
             sb = new System.Text.StringBuilder();
             // The mass is stored as text, formatted with the current culture.
@@ -117,7 +117,7 @@ namespace CompoundDatabaseClassLibrary
 
             CompoundAction c = updater.ActionsFactory.CreateCompoundInsertAction();
             c.Data["Name"] = sName;
-            c.Data["Formula"] = sInchi;
+            c.Data["Formula"] = sFormula;
             c.Data["Mass"] = sMass;
             c.Data["CAS"] = sCas;
             c.Data["Info"] = sInfo;
@@ -162,15 +162,15 @@ namespace CompoundDatabaseClassLibrary
         {
             var sb = new System.Text.StringBuilder();
             int p1 = GetRandomInt(rand, 1, 10000);
-            // Builds a check digit from the digits of first, weighted 1, 2, ... from the rightmost
-            // digit. It then adds the digits of that sum, continuing the weights. Example: first =
+            // Builds a check digit from the digits of p2, weighted 1, 2, ... from the rightmost
+            // digit. It then adds the digits of that sum, continuing the weights. Example: p2 =
             // 58 gives 8*1 + 5*2 = 18, then 18 + 8*3 + 1*4 = 46, and 46 % 10 = 6, giving
             // "p1-58-6".
-            int first = GetRandomInt(rand, 0, 99);
+            int p2 = GetRandomInt(rand, 0, 99);
             int result = 0;
 
-            int i = first, j = 1;
-            // When first is 0 neither loop runs and the check digit is 0.
+            int i = p2, j = 1;
+            // When p2 is 0 neither loop runs and the check digit is 0.
             while (i > 0)
             {
                 result += (i % 10) * j;
@@ -185,7 +185,7 @@ namespace CompoundDatabaseClassLibrary
                 j++;
             }
             result %= 10;
-            sb.AppendFormat("{0}-{1}-{2}", p1, first, result);
+            sb.AppendFormat("{0}-{1}-{2}", p1, p2, result);
             return sb.ToString();
         }
 
@@ -214,23 +214,23 @@ namespace CompoundDatabaseClassLibrary
             int numIonModes = InstrumentClass.AllowedIonModes.Length;
             int toAdd = GetRandomInt(rand, 1, numIonModes);
 
-            var acquisitionTypes = new System.Collections.Generic.List<int>(InstrumentClass.AllowedIonModes.Length);
+            var ionModes = new System.Collections.Generic.List<int>(InstrumentClass.AllowedIonModes.Length);
             for (int f = 0; f < numIonModes; f++)
             {
-                acquisitionTypes.Add(InstrumentClass.AllowedIonModes[f]);
+                ionModes.Add(InstrumentClass.AllowedIonModes[f]);
             }
 
-            float max = GetRandomSingle(rand, 50, 800);
-            int hit2 = (int)(hit * 0.99);
+            float sirMass = GetRandomSingle(rand, 50, 800);
+            int hitThreshold = (int)(hit * 0.99);
 
             for (int n = 0; n < toAdd; n++)
             {
                 // The index range shrinks by one each pass because the chosen mode is removed, so
                 // no ion mode is used twice for one compound; toAdd never exceeds the number of
                 // modes, so the list never runs empty here.
-                int randomest_pos = GetRandomInt(rand, 0, acquisitionTypes.Count - 1);
-                int aquisitionMethod = acquisitionTypes[randomest_pos];
-                acquisitionTypes.RemoveAt(randomest_pos);
+                int randomIndex = GetRandomInt(rand, 0, ionModes.Count - 1);
+                int ionModeID = ionModes[randomIndex];
+                ionModes.RemoveAt(randomIndex);
                 int numMasses = GetRandomInt(rand, 1, 5);
                 // The array always has five slots so that AcquisitionDetails1..5 can be read
                 // without bounds checks. Slots at numMasses and beyond stay null, and
@@ -240,34 +240,34 @@ namespace CompoundDatabaseClassLibrary
                 {
                     details[j] = updater.ActionsFactory.CreateSIRAcquisitionDetailsInsertAction();
                     // Truncates to three decimals, for example 123.45678 becomes 123.456. Every
-                    // SIR mass for this compound takes the same value, max.
-                    float mass = (int)(max * 1000f) / 1000f;
+                    // SIR mass for this compound takes the same value, sirMass.
+                    float mass = (int)(sirMass * 1000f) / 1000f;
                     details[j].Data["Mass"] = mass;
                     details[j].Data["CV"] = GetRandomInt(rand, 10, 50);
                 }
-                IonDetailsAction iD1 = updater.ActionsFactory.CreateIonDetailsInsertAction();
-                iD1.Data["CompoundID"] = compound;
-                iD1.Data["IonModeID"] = aquisitionMethod;
-                iD1.Data["Type"] = 1;
-                iD1.Data["AcquisitionDetails1"] = details[0];
-                iD1.Data["AcquisitionDetails2"] = details[1];
-                iD1.Data["AcquisitionDetails3"] = details[2];
-                iD1.Data["AcquisitionDetails4"] = details[3];
-                iD1.Data["AcquisitionDetails5"] = details[4];
-                iD1.Data["SpectrumID"] = 0;
+                IonDetailsAction ionDetails = updater.ActionsFactory.CreateIonDetailsInsertAction();
+                ionDetails.Data["CompoundID"] = compound;
+                ionDetails.Data["IonModeID"] = ionModeID;
+                ionDetails.Data["Type"] = (int)TransMode.TM_SIR;
+                ionDetails.Data["AcquisitionDetails1"] = details[0];
+                ionDetails.Data["AcquisitionDetails2"] = details[1];
+                ionDetails.Data["AcquisitionDetails3"] = details[2];
+                ionDetails.Data["AcquisitionDetails4"] = details[3];
+                ionDetails.Data["AcquisitionDetails5"] = details[4];
+                ionDetails.Data["SpectrumID"] = 0;
 
                 bool madeCI = false;
                 for (int j = 0; j < analyses.Length; j++)
                 {
                     // A compound joins an analysis only when the roll lands above 99% of hit. With
-                    // hit = 500, hit2 = 495, so 5 of the 500 values qualify, about a 1% chance per
-                    // analysis. With hit = 1, hit2 = 0 and GetRandomInt(rand, 1, 1) returns 0, so
-                    // nothing is ever added.
-                    if (GetRandomInt(rand, 1, hit) > hit2)
+                    // hit = 500, hitThreshold = 495, so 5 of the 500 values qualify, about a 1%
+                    // chance per analysis. With hit = 1, hitThreshold = 0 and GetRandomInt(rand, 1,
+                    // 1) returns 0, so nothing is ever added.
+                    if (GetRandomInt(rand, 1, hit) > hitThreshold)
                     {
                         CompoundsInAnalysisAction cia = updater.ActionsFactory.CreateCompoundsInAnalysisInsertAction();
                         cia.Data["AnalysisID"] = analyses[j];
-                        cia.Data["IonDetailsID"] = iD1;
+                        cia.Data["IonDetailsID"] = ionDetails;
                         madeCI = true;
                         if (j == 1)
                         {
@@ -280,7 +280,7 @@ namespace CompoundDatabaseClassLibrary
                 // analysis.
                 if (madeCI)
                 {
-                    CreateTestQuanEntry(rand, method, iD1, details);
+                    CreateTestQuanEntry(rand, method, ionDetails, details);
                 }
             }
         }
@@ -295,21 +295,21 @@ namespace CompoundDatabaseClassLibrary
             int numIonModes = InstrumentClass.AllowedIonModes.Length;
             int toAdd = GetRandomInt(rand, 1, numIonModes);
 
-            var acquisitionTypes = new System.Collections.Generic.List<int>(InstrumentClass.AllowedIonModes.Length);
+            var ionModes = new System.Collections.Generic.List<int>(InstrumentClass.AllowedIonModes.Length);
             for (int f = 0; f < numIonModes; f++)
             {
-                acquisitionTypes.Add(InstrumentClass.AllowedIonModes[f]);
+                ionModes.Add(InstrumentClass.AllowedIonModes[f]);
             }
 
             float parentMD = GetRandomSingle(rand, 50, 800);
 
-            int hit2 = (int)(hit * 0.99);
+            int hitThreshold = (int)(hit * 0.99);
 
             for (int n = 0; n < toAdd; n++)
             {
-                int randomest_pos = GetRandomInt(rand, 0, acquisitionTypes.Count - 1);
-                int aquisitionMethod = acquisitionTypes[randomest_pos];
-                acquisitionTypes.RemoveAt(randomest_pos);
+                int randomIndex = GetRandomInt(rand, 0, ionModes.Count - 1);
+                int ionModeID = ionModes[randomIndex];
+                ionModes.RemoveAt(randomIndex);
                 int numMasses = GetRandomInt(rand, 1, 5);
                 MRMAcquisitionDetailsAction[] details = new MRMAcquisitionDetailsAction[5];
                 for (int j = 0; j < numMasses; j++)
@@ -327,33 +327,31 @@ namespace CompoundDatabaseClassLibrary
                     details[j].Data["CV"] = GetRandomInt(rand, 10, 50);
                     details[j].Data["CE"] = GetRandomInt(rand, 10, 50);
                 }
-                IonDetailsAction iD1 = updater.ActionsFactory.CreateIonDetailsInsertAction();
-                iD1.Data["CompoundID"] = compound;
-                iD1.Data["IonModeID"] = aquisitionMethod;
-                iD1.Data["Type"] = 2;
-                iD1.Data["AcquisitionDetails1"] = details[0];
-                iD1.Data["AcquisitionDetails2"] = details[1];
-                iD1.Data["AcquisitionDetails3"] = details[2];
-                iD1.Data["AcquisitionDetails4"] = details[3];
-                iD1.Data["AcquisitionDetails5"] = details[4];
+                IonDetailsAction ionDetails = updater.ActionsFactory.CreateIonDetailsInsertAction();
+                ionDetails.Data["CompoundID"] = compound;
+                ionDetails.Data["IonModeID"] = ionModeID;
+                ionDetails.Data["Type"] = (int)TransMode.TM_MRM;
+                ionDetails.Data["AcquisitionDetails1"] = details[0];
+                ionDetails.Data["AcquisitionDetails2"] = details[1];
+                ionDetails.Data["AcquisitionDetails3"] = details[2];
+                ionDetails.Data["AcquisitionDetails4"] = details[3];
+                ionDetails.Data["AcquisitionDetails5"] = details[4];
 
                 bool madeCI = false;
-                int numMadeCI = 0;
                 for (int j = 0; j < analyses.Length; j++)
                 {
-                    if (GetRandomInt(rand, 1, hit) > hit2)
+                    if (GetRandomInt(rand, 1, hit) > hitThreshold)
                     {
                         CompoundsInAnalysisAction cia = updater.ActionsFactory.CreateCompoundsInAnalysisInsertAction();
                         cia.Data["AnalysisID"] = analyses[j];
-                        cia.Data["IonDetailsID"] = iD1;
+                        cia.Data["IonDetailsID"] = ionDetails;
                         madeCI = true;
-                        numMadeCI++;
                     }
                 }
 
                 if (madeCI)
                 {
-                    CreateTestQuanEntry(rand, method, iD1, details);
+                    CreateTestQuanEntry(rand, method, ionDetails, details);
                 }
             }
         }
@@ -366,32 +364,32 @@ namespace CompoundDatabaseClassLibrary
         {
             QuanIonDetailsAction[] quanIonDetails = new QuanIonDetailsAction[5];
 
-            int aDcount = 0;
+            int acquisitionDetailsCount = 0;
             for (int i = 0; i < acquisitionDetails.Length; i++)
             {
                 if (acquisitionDetails[i] == null)
                 {
                     break;
                 }
-                aDcount++;
+                acquisitionDetailsCount++;
             }
 
             // This can be 0, and then every QuanIonDetails slot stays null while the quantitation
             // row is still created.
-            int amountToBeHave = GetRandomInt(rand, 0, aDcount);
+            int quanIonCount = GetRandomInt(rand, 0, acquisitionDetailsCount);
 
-            for (int i = 0; i < amountToBeHave; i++)
+            for (int i = 0; i < quanIonCount; i++)
             {
                 if (acquisitionDetails[i] != null)
                 {
-                    QuanIonDetailsAction qIonDeets = updater.ActionsFactory.CreateQuanIonDetailsInsertAction();
+                    QuanIonDetailsAction quanIon = updater.ActionsFactory.CreateQuanIonDetailsInsertAction();
                     // Only the first quantitation ion is marked Main, with a fixed ratio of 1. The
                     // others get ratios in [0.001, 2).
-                    qIonDeets.Data["Main"] = i == 0;
-                    qIonDeets.Data["Ratio"] = i == 0 ? 1f : GetRandomSingle(rand, 0.001f, 2);
-                    qIonDeets.Data["UseInResponse"] = true;
-                    qIonDeets.Data["AcquisitionDetailsID"] = acquisitionDetails[i];
-                    quanIonDetails[i] = qIonDeets;
+                    quanIon.Data["Main"] = i == 0;
+                    quanIon.Data["Ratio"] = i == 0 ? 1f : GetRandomSingle(rand, 0.001f, 2);
+                    quanIon.Data["UseInResponse"] = true;
+                    quanIon.Data["AcquisitionDetailsID"] = acquisitionDetails[i];
+                    quanIonDetails[i] = quanIon;
                 }
             }
 
@@ -448,7 +446,7 @@ namespace CompoundDatabaseClassLibrary
             {
                 // Every action created below is queued on this updater, so it has to exist before
                 // any Create* call. Nothing is written until RunActions.
-                updater = new DBUpdater(this, (DatabaseUpdateEventHandler)null);
+                updater = new DBUpdater(this, null);
 
                 var rand = new Random();
 
@@ -534,13 +532,13 @@ namespace CompoundDatabaseClassLibrary
         private float GetRandomSingle(Random r, float min, float max)
         {
             // The result lies in [min, max), and it is 0 when max is not above min.
-            float iVal = max - min;
-            if (iVal <= 0)
+            float range = max - min;
+            if (range <= 0)
             {
                 return 0;
             }
             float fraction = (float)r.NextDouble();
-            return min + (fraction * iVal);
+            return min + (fraction * range);
         }
 
         #region Properties

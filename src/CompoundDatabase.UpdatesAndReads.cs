@@ -1544,7 +1544,7 @@ namespace CompoundDatabaseClassLibrary
             const int ion3ColumnID = 16;
             const int ion4ColumnID = 17;            
             const int ion5ColumnID = 18;
-            const int massWindowPPMColumnID = 19;
+            const int usePPMColumnID = 19;
             const int massWindowColumnID = 20;
 
             // Method, ion details and ion1 are required. A value of 0 or less in any of them
@@ -1695,7 +1695,7 @@ namespace CompoundDatabaseClassLibrary
             // below 0, neither column changes, whatever usePPM is.
             if (massWindow > 0)
             {
-                update[massWindowPPMColumnID] = true;
+                update[usePPMColumnID] = true;
                 update[massWindowColumnID] = true;
                 actualLength += 2;
             }
@@ -1706,7 +1706,7 @@ namespace CompoundDatabaseClassLibrary
             // 2, ion details 5, useRRT false, rt 3.5, ion1 8, and everything else unset gives 5
             // pairs: {"MethodID","IonDetailsID","UseRRT","RT","QuanIonDetails1ID",
             // 2,5,false,3.5,8}.
-            object[] updateTouple = new object[actualLength * 2];
+            object[] updateTuple = new object[actualLength * 2];
             string[] names = new string[21]{
                 "MethodID",
                 "IonDetailsID",
@@ -1734,103 +1734,103 @@ namespace CompoundDatabaseClassLibrary
             // n starts at 0 and ends at actualLength * 2 once both passes are done. A flag set
             // without a matching actualLength increment would overrun the array.
             int n = 0;
-            // This first pass fills only the name half of updateTouple. n then carries straight on
+            // This first pass fills only the name half of updateTuple. n then carries straight on
             // into the value half, so the value checks that follow must use the same flags in the
             // same ascending index order.
             for (int a = 0; a < 21; a++)
             {
                 if(update[a])
                 {
-                    updateTouple[n++] = names[a];
+                    updateTuple[n++] = names[a];
                 }
             }
 
             if(update[methodColumnID])
             {
-                updateTouple[n++] = methodID;
+                updateTuple[n++] = methodID;
             }
             if(update[ionDetailsColumnID])
             {
-                updateTouple[n++] = ionDetailsID;
+                updateTuple[n++] = ionDetailsID;
             }
             if(update[compoundTypeColumnID])
             {
-                updateTouple[n++] = compoundTypeID;
+                updateTuple[n++] = compoundTypeID;
             }
             if(update[useRRTColumnID])
             {
-                updateTouple[n++] = useRRT;
+                updateTuple[n++] = useRRT;
             }
             if(update[rtColumnID])
             {
-                updateTouple[n++] = rt;
+                updateTuple[n++] = rt;
             }
             if(update[rrtColumnID])
             {
-                updateTouple[n++] = rrt;
+                updateTuple[n++] = rrt;
             }
             if(update[rrtRefColumnID])
             {
-                updateTouple[n++] = rrtRefID;
+                updateTuple[n++] = rrtRefID;
             }
             if (update[is1ColumnID])
             {
-                updateTouple[n++] = is1;
+                updateTuple[n++] = is1;
             }
             if (update[is2ColumnID])
             {
-                updateTouple[n++] = is2;
+                updateTuple[n++] = is2;
             }
             if (update[is3ColumnID])
             {
-                updateTouple[n++] = is3;
+                updateTuple[n++] = is3;
             }
             if (update[is4ColumnID])
             {
-                updateTouple[n++] = is4;
+                updateTuple[n++] = is4;
             }
             if (update[is5ColumnID])
             {
-                updateTouple[n++] = is5;
+                updateTuple[n++] = is5;
             }
             if (update[is6ColumnID])
             {
-                updateTouple[n++] = is6;
+                updateTuple[n++] = is6;
             }
             if (update[calRefColumnID])
             {
-                updateTouple[n++] = calRefID;
+                updateTuple[n++] = calRefID;
             }
             if (update[ion1ColumnID])
             {
-                updateTouple[n++] = ion1;
+                updateTuple[n++] = ion1;
             }
             if (update[ion2ColumnID])
             {
-                updateTouple[n++] = ion2;
+                updateTuple[n++] = ion2;
             }
             if (update[ion3ColumnID])
             {
-                updateTouple[n++] = ion3;
+                updateTuple[n++] = ion3;
             }
             if (update[ion4ColumnID])
             {
-                updateTouple[n++] = ion4;
+                updateTuple[n++] = ion4;
             }
             if (update[ion5ColumnID])
             {
-                updateTouple[n++] = ion5;
+                updateTuple[n++] = ion5;
             }
-            if (update[massWindowPPMColumnID])
+            if (update[usePPMColumnID])
             {
-                updateTouple[n++] = usePPM;
+                updateTuple[n++] = usePPM;
             }
             if (update[massWindowColumnID])
             {
-                updateTouple[n++] = massWindow;
+                updateTuple[n++] = massWindow;
             }
             
-            return db.Execute(quantitationDetailsTable.UpdateSQL(quantitationDetailsID, updateTouple));
+            return db.Execute(quantitationDetailsTable.UpdateSQL(quantitationDetailsID, updateTuple));
         }
 
         /// <summary>
@@ -2256,7 +2256,7 @@ namespace CompoundDatabaseClassLibrary
         public void GetSpectrumColumnNames(out string[] names)
         {
             // This is the one column-name method whose table has no matching Read or Update method
-            // in this part of the class.
+            // in this class.
             spectraTable.GetTableColumnNames(out names);
         }
 
@@ -2369,7 +2369,7 @@ namespace CompoundDatabaseClassLibrary
         {
             // The blob is uuencoded into a string before it is stored in the action's data, so
             // this path carries text, not the raw byte array the blob update takes.
-            byte[] blob1 = new byte[] { (byte)0, (byte)1, (byte)2, (byte)3, (byte)4, (byte)5, (byte)6, (byte)7 };
+            byte[] blob1 = new byte[] { 0, 1, 2, 3, 4, 5, 6, 7 };
             string blob = UUEncoding.uuEncode(blob1);
 
             MethodBlobAction mb = updater.ActionsFactory.CreateMethodBlobInsertAction();

@@ -98,18 +98,18 @@ namespace CompoundDatabaseClassLibrary
 
 		private void ExportGroupsTableInformation(StreamWriter stream)
 		{
-			GroupDataset cds = new GroupDataset();
-			cds.FillFromDB(sourceDB);
+			GroupDataset ds = new GroupDataset();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Group", cds);
+			DumpDataSet(stream, "Group", ds);
 		}
 
 		private void ExportCompoundsInGroupTableInformation(StreamWriter stream)
 		{
-			CompoundsInGroupDataset cds = new CompoundsInGroupDataset();
-			cds.FillFromDB(sourceDB);
+			CompoundsInGroupDataset ds = new CompoundsInGroupDataset();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Compounds In Groups", cds);
+			DumpDataSet(stream, "Compounds In Groups", ds);
 		}
 
 		private void ExportIonInformation(StreamWriter stream)
@@ -123,42 +123,42 @@ namespace CompoundDatabaseClassLibrary
 
 		private void ExportIonDetailsTableInformation(StreamWriter stream)
 		{
-			IonDetailsDataSet cds = new IonDetailsDataSet();
-			cds.FillFromDB(sourceDB);
+			IonDetailsDataSet ds = new IonDetailsDataSet();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Ion Details", cds);
+			DumpDataSet(stream, "Ion Details", ds);
 		}
 
 		private void ExportIonModeTableInformation(StreamWriter stream)
 		{
-			IonModeDataset cds = new IonModeDataset();
-			cds.FillFromDB(sourceDB);
+			IonModeDataset ds = new IonModeDataset();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Ion Modes", cds);
+			DumpDataSet(stream, "Ion Modes", ds);
 		}
 
 		private void ExportMRMAcquisitionDetailsTableInformation(StreamWriter stream)
 		{
-			MRMAcquisitionDetailsDataSet cds = new MRMAcquisitionDetailsDataSet();
-			cds.FillFromDB(sourceDB);
+			MRMAcquisitionDetailsDataSet ds = new MRMAcquisitionDetailsDataSet();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "MRM Acquisition Details", cds);
+			DumpDataSet(stream, "MRM Acquisition Details", ds);
 		}
 
 		private void ExportSIRAcquisitionDetailsTableInformation(StreamWriter stream)
 		{
-			SIRAcquisitionDetailsDataSet cds = new SIRAcquisitionDetailsDataSet();
-			cds.FillFromDB(sourceDB);
+			SIRAcquisitionDetailsDataSet ds = new SIRAcquisitionDetailsDataSet();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "SIR Acquisition Details", cds);
+			DumpDataSet(stream, "SIR Acquisition Details", ds);
 		}
 
 		private void ExportSpectrumTableInformation(StreamWriter stream)
 		{
-			SpectrumDataset cds = new SpectrumDataset();
-			cds.FillFromDB(sourceDB);
+			SpectrumDataset ds = new SpectrumDataset();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Spectra", cds);
+			DumpDataSet(stream, "Spectra", ds);
 		}
 
 		private void ExportQuantitationInformation(StreamWriter stream)
@@ -170,26 +170,26 @@ namespace CompoundDatabaseClassLibrary
 
 		private void ExportQuantitationDetailsTableInformation(StreamWriter stream)
 		{
-			QuantitationDetailsDataSet cds = new QuantitationDetailsDataSet();
-			cds.FillFromDB(sourceDB);
+			QuantitationDetailsDataSet ds = new QuantitationDetailsDataSet();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Quantitation Details", cds);
+			DumpDataSet(stream, "Quantitation Details", ds);
 		}
 
 		private void ExportQuanIonDetailsTableInformation(StreamWriter stream)
 		{
-			QuanIonDetailsDataset cds = new QuanIonDetailsDataset();
-			cds.FillFromDB(sourceDB);
+			QuanIonDetailsDataset ds = new QuanIonDetailsDataset();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Quan Ion Details", cds);
+			DumpDataSet(stream, "Quan Ion Details", ds);
 		}
 
 		private void ExportCompoundTypeTableInformation(StreamWriter stream)
 		{
-			CompoundTypeDataSet cds = new CompoundTypeDataSet();
-			cds.FillFromDB(sourceDB);
+			CompoundTypeDataSet ds = new CompoundTypeDataSet();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Compound Types", cds);
+			DumpDataSet(stream, "Compound Types", ds);
 		}
 
 		private void ExportAnalysisInformation(StreamWriter stream)
@@ -200,18 +200,18 @@ namespace CompoundDatabaseClassLibrary
 
 		private void ExportAnalysisTableInformation(StreamWriter stream)
 		{
-			AnalysesDataset cds = new AnalysesDataset();
-			cds.FillFromDB(sourceDB);
+			AnalysesDataset ds = new AnalysesDataset();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Analyses", cds);
+			DumpDataSet(stream, "Analyses", ds);
 		}
 
 		private void ExportCompoundsInAnalysisTableInformation(StreamWriter stream)
 		{
-			CompoundsInAnalysesDataSet cds = new CompoundsInAnalysesDataSet();
-			cds.FillFromDB(sourceDB);
+			CompoundsInAnalysesDataSet ds = new CompoundsInAnalysesDataSet();
+			ds.FillFromDB(sourceDB);
 
-			DumpDataSet(stream, "Compounds In Analyses", cds);
+			DumpDataSet(stream, "Compounds In Analyses", ds);
 		}
 
 		/// <summary>

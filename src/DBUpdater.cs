@@ -425,7 +425,6 @@ namespace CompoundDatabaseClassLibrary
             // cleared, so every pending action stays queued and can be run again later.
             if (!(database.StartTransaction(updateTransaction)))
             {
-                string exp = database.LastError;
                 return false;
             }
 
@@ -465,11 +464,11 @@ namespace CompoundDatabaseClassLibrary
                     database.RollbackTransaction(updateTransaction);
                 }
             }
-            catch (Exception ade)
+            catch (Exception ex)
             {
                 ret = false;
                 database.RollbackTransaction(updateTransaction);
-                UtilityClassLibrary.Logger.LOGGER.HandleException(ade);
+                UtilityClassLibrary.Logger.LOGGER.HandleException(ex);
             }
 
             //clear actions

@@ -69,8 +69,8 @@ namespace CompoundDatabaseClassLibrary
 		{
             System.Collections.Generic.List<int> orphanedGroups = new System.Collections.Generic.List<int>();
 
-            CompoundsInGroupDataset cds = new CompoundsInGroupDataset();
-			cds.FillFromDB(targetDB);
+            CompoundsInGroupDataset compoundsInGroupDS = new CompoundsInGroupDataset();
+			compoundsInGroupDS.FillFromDB(targetDB);
 
 			//Check each group
 			//any group without any compound is an orphan
@@ -82,7 +82,7 @@ namespace CompoundDatabaseClassLibrary
                 System.Collections.Generic.List<int> compoundsList = null;
                 // A group counts as an orphan when CompoundsInGroup has no entry for it; a group
                 // with an empty list is kept.
-                if (!cds.GroupsLookup.TryGetValue(row.GroupID, out compoundsList))
+                if (!compoundsInGroupDS.GroupsLookup.TryGetValue(row.GroupID, out compoundsList))
 				{
 					//bad group, add it to deletion list
 					orphanedGroups.Add(row.GroupID);
