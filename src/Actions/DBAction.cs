@@ -51,11 +51,11 @@ namespace CompoundDatabaseClassLibrary.Actions
             {
                 // Both arguments must be DBAction instances; any other object throws
                 // InvalidCastException here.
-                DBAction ala = (DBAction)a;
-                DBAction alb = (DBAction)b;
+                DBAction actionA = (DBAction)a;
+                DBAction actionB = (DBAction)b;
 
-                if (ala.TablePrecedence > alb.TablePrecedence) return (1);
-                if (ala.TablePrecedence < alb.TablePrecedence) return (-1);
+                if (actionA.TablePrecedence > actionB.TablePrecedence) return (1);
+                if (actionA.TablePrecedence < actionB.TablePrecedence) return (-1);
 
                 return (0);
             }

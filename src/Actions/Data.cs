@@ -126,8 +126,7 @@ namespace CompoundDatabaseClassLibrary.Actions
         {
             get
             {
-                int reference = (int)this[referenceKey];
-                return reference;
+                return (int)this[referenceKey];
             }
             // Setting the key also writes the same value into every self-reference field, so a row
             // that points at itself gets its own new ID.
@@ -437,8 +436,7 @@ namespace CompoundDatabaseClassLibrary.Actions
             List<Data> parentCollection = new List<Data>();
             int level = 1;
 
-            string dataDetailsIgnore = GetDataDetails(parentCollection, tempKeys, ref level);
-            return dataDetailsIgnore;
+            return GetDataDetails(parentCollection, tempKeys, ref level);
         }
 
         private string GetDataDetailsSimple(string[] tempKeys)
