@@ -187,14 +187,6 @@ namespace UtilityClassLibrary
 			}
 		}
 
-		public void Clear()
-		{
-			lock (handlers)
-			{
-				handlers.Clear();
-			}
-		}
-
 		public void Fire(object sender, EventArgs e)
 		{
 			Delegate[] snapshot;
